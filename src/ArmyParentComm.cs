@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public partial class ArmyParentComm : MonoBehaviour {
+    /// <summary>
+    /// Exposes the unit attributes panel to other scripts.
+    /// </summary>
+    public GameObject getUnitAttributesCanvas () {
+        return unitAttributesCanvas;
+    }
+
+    /// <summary>
+    /// Exposes the select new unit panel to other scripts.
+    /// </summary>
+    public GameObject getSelectNewUnitCanvas () {
+        return selectNewUnitCanvas;
+    }
+}

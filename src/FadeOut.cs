@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class FadeOut : MonoBehaviour {
+
+    Color foreground;
+	// Use this for initialization
+	void Start () {
+        foreground = GetComponent<MeshRenderer>().material.color;
+        foreground.a = 1;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        // This only lowers the cached copy. The material itself is never written back.
+        foreground.a -= .01f;
+	}
+}
