@@ -1,6 +1,9 @@
 using UnityEngine;
 
 public partial class ArmyParentComm : MonoBehaviour {
+    public GameObject unitAttributesCanvas;
+    public GameObject selectNewUnitCanvas;
+
     /// <summary>
     /// Exposes the unit attributes panel to other scripts.
     /// </summary>

@@ -13,6 +13,13 @@ public class FlagController : NetworkBehaviour {
     public bool isCarried;
     public Transform carriedBy;
 
+    // What UNet's build step generates for the SyncVar: gets and sets the field.
+    public bool NetworkisCarried
+    {
+        get { return isCarried; }
+        set { isCarried = value; }
+    }
+
     public float carryHeight;
 
     public Vector3 initialPos;

@@ -4,6 +4,7 @@ public partial class GemBannerController : MonoBehaviour
 {
 
     public Manager gameManager;
+    public GameObject[] otherGemBanners;
     bool isAwake;
     // Use this for initialization
     void Start()

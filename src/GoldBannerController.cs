@@ -4,6 +4,7 @@ public partial class GoldBannerController : MonoBehaviour
 {
 
     public Manager gameManager;
+    public GameObject[] otherGoldBanners;
     bool isAwake;
     // Use this for initialization
     void Start()

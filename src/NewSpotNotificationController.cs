@@ -5,6 +5,8 @@ public partial class NewSpotNotificationController : MonoBehaviour
 {
 
     public Button escapeButton;
+    public GameObject blackBanner;
+    public Text anEmptySpotNotification;
 
     // Start is called before the first frame update
     void Start()

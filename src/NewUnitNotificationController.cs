@@ -6,6 +6,8 @@ public partial class NewUnitNotificationController : MonoBehaviour
 	public Text unitTypeText;
 	public Text unitUnlockedText;
     public Button escapeButton;
+    public GameObject blackBanner;
+    public GameObject unitIcon;
 
     // Start is called before the first frame update
     void Start()

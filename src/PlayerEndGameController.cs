@@ -23,6 +23,17 @@ public partial class PlayerEndGameController : NetworkBehaviour
 
 	private Vector3 originalParentChestScale;
 	public Image chestFrontFlag;
+	public GameObject parentChest;
+	public GameObject chestFlag;
+	public GameObject scoreFlag;
+	public GameObject goldFlag;
+	public GameObject scoreIcon;
+	public GameObject woodenChest;
+	public GameObject goldenChest;
+	public GameObject velvetChest;
+	public GameObject eyeChest;
+	public GameObject lordsChest;
+	public GameObject brightChest;
 	public Image cancelImage;
 	public Text chestText;
 	private string chestType;
@@ -97,6 +108,12 @@ public partial class PlayerEndGameController : NetworkBehaviour
 	public void RpcEndGame(int isWin, string winType)
 	{
 		EndGame(isWin, winType);
+	}
+
+	// What UNet's build step generates for the ClientRpc: on the one-process host it runs the method.
+	public void CallRpcEndGame(int isWin, string winType)
+	{
+		RpcEndGame(isWin, winType);
 	}
 
 	public void JumpToAnimEnd()

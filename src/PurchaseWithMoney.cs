@@ -3,6 +3,9 @@ using UnityEngine.UI;
 
 public class PurchaseWithMoney : MonoBehaviour {
 
+    public string purchaseObject;
+    public int purchaseAmount;
+
 	// Use this for initialization
 	void Start () {
 	

@@ -4,6 +4,7 @@ using UnityEngine.UI;
 public partial class ScoreBannerController : MonoBehaviour
 {
     public Manager gameManager;
+    public GameObject[] otherScoreBanners;
     private bool isAwake;
     void Start()
     {

@@ -6,6 +6,7 @@ public partial class SetButtonBannerToggle : MonoBehaviour
 
     public Toggle bannerToggle;
     public Canvas canvas;
+    public GameObject banner;
     private Vector3 buttonScale;
     // Start is called before the first frame update
     void Start()

@@ -3,6 +3,8 @@ using UnityEngine.UI;
 public partial class SetUpgradeButton : MonoBehaviour
 {
     public UnitAttributesController unitAttributesController;
+    public GameObject upgradePicture;
+    public GameObject upgradeSymbol;
 
     void Start()
     {

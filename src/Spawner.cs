@@ -7,6 +7,9 @@ using UnityEngine.Networking;
 public partial class Spawner : NetworkBehaviour
 {
 
+    public GameObject Unit;
+    public GameObject Flag;
+    public GameObject BaseArea;
     public GameState gameState;
     public Camera movementCamera;
     int totalToSpawn;

@@ -2,6 +2,16 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 public partial class TutorialController : MonoBehaviour
 {    
+    public GameObject tutorialCanvas;
+    public GameObject howToPlayFlag;
+    public GameObject howToChest;
+    public GameObject howToBanner;
+    public GameObject howToSpecial;
+    public GameObject howToStore;
+    public GameObject howToAttribute;
+    public GameObject howToReplace;
+    public GameObject howToGetNewUnits;
+    public GameObject howToUpgrade;
 
     // Start is called before the first frame update
     void Start()

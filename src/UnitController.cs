@@ -51,6 +51,34 @@ public partial class UnitController : NetworkBehaviour
 
 	public bool getMoving(){ return moving; }
 
+	// the twelve unit models (children of the unit); Start shows the one of unitType
+	public GameObject swordsman;
+	public GameObject archer;
+	public GameObject cavalry;
+	public GameObject shakespeare;
+	public GameObject worker;
+	public GameObject catapult;
+	public GameObject healer;
+	public GameObject ram;
+	public GameObject assassin;
+	public GameObject ballista;
+	public GameObject mage;
+	public GameObject barrel;
+	public GameObject healthBar;
+
+	// What UNet's build step generates for the Command and the SyncVar: on the one-process host
+	// the call runs the method and the property gets and sets the field.
+	public void CallCmdSetMoving(bool _moving)
+	{
+		CmdSetMoving(_moving);
+	}
+
+	public float NetworkrotSpeed
+	{
+		get { return rotSpeed; }
+		set { rotSpeed = value; }
+	}
+
 	[Command]
 	public void CmdSetMoving(bool _moving)
 	{

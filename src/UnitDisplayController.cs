@@ -11,6 +11,7 @@ public partial class UnitDisplayController : MonoBehaviour {
 	public int unitPosition;
 	public bool confirmUpgrade;
 	public Text confirmUpgradeText;
+	public GameObject unitGameObject;
 	public bool confirmUnlock;
 	/// <summary>
 	/// Only read for slots 2 and up, because slots 0 and 1 always receive starters.

@@ -7,6 +7,9 @@ public partial class UnitFlag : NetworkBehaviour {
 	public UnitController unitController;
 	public UnitMoving unitMoving;
 
+	// the flag this unit picked up (set in checkFlagWithinRange, read by UnitDeath to drop it)
+	public GameObject flagCarried;
+
 	//this is used to check if the flag is within a certain distance of the Unit, for possible pickup!
 	private float flagPickupRadius;
 

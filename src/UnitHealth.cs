@@ -267,6 +267,13 @@ public class UnitHealth : NetworkBehaviour {
     }
 
 
+    // What UNet's build step generates for the ClientRpc: on the one-process host it runs the method.
+    public void CallRpcBonusText(string bonusString, int numberOfBonuses)
+    {
+        RpcBonusText(bonusString, numberOfBonuses);
+    }
+
+
     public void BonusText(string bonusString, int numberOfBonuses)
     {
         RectTransform rectTransform = Instantiate(damageText, canvasParent);

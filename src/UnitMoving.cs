@@ -146,6 +146,25 @@ public class UnitMoving : NetworkBehaviour
     {
         return unitFollowing;
     }
+    // What UNet's build step generates for the Commands and the SyncVar: on the one-process host
+    // a call runs its method and the property gets and sets the field.
+    public void CallCmdClearListX()
+    {
+        CmdClearListX();
+    }
+    public void CallCmdClearListZ()
+    {
+        CmdClearListZ();
+    }
+    public void CallCmdSetUnitFollowing(GameObject _unitFollowing)
+    {
+        CmdSetUnitFollowing(_unitFollowing);
+    }
+    public float NetworkmovementSpeed
+    {
+        get { return movementSpeed; }
+        set { movementSpeed = value; }
+    }
     [Command]
     public void CmdSetMovementSpeed(float _movementSpeed)
     {

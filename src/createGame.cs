@@ -24,6 +24,7 @@ public partial class createGame : NetworkLobbyManager
     [SerializeField] Camera menuCam;
     float h;
     float startingMenuOthoSize;
+    GameObject gate;
 
     public bool isHost;
     public FadeInSceneController loadingScreenController;
@@ -213,7 +214,7 @@ public partial class createGame : NetworkLobbyManager
         menuCam = Camera.main;
         h = 0;
         offlineGameController = GameObject.FindGameObjectWithTag("GameController").GetComponent<OfflineGameController>();
-        // gate is not declared in this file. It is cached here for RaiseGate and DestroyGate.
+        // Cached here for RaiseGate and DestroyGate.
         gate = GameObject.FindGameObjectWithTag("gate");
         gate.SetActive(true);
 
@@ -373,6 +374,24 @@ public partial class createGame : NetworkLobbyManager
     void ChangeSceneToMainGame()
     {
         SceneManager.LoadScene("MainGame");
+    }
+
+    //server
+    void MMCreateMatch()
+    {
+        matchMaker.CreateMatch(matchName, matchSize, true, "", "", "", eloScore, 0, OnMatchCreate);
+    }
+
+    //client
+    void MMListMatches()
+    {
+        matchMaker.ListMatches(0, 10, "", true, eloScore, 0, OnMatchList);
+    }
+
+    //client
+    void MMJoinMatch(MatchInfoSnapshot match)
+    {
+        matchMaker.JoinMatch(match.networkId, "", "", "", eloScore, 0, OnMatchJoined);
     }
 
     //client

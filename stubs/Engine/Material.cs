@@ -1,0 +1,14 @@
+// Stand-in for the Unity engine's Material and Sprite (UnityEngine), written for this project's scripts; not Unity's code.
+namespace UnityEngine
+{
+    // A blank placeholder for the game's art.
+    public class Material : Object
+    {
+        public Color color = Color.white;
+    }
+
+    // A blank placeholder for the game's art.
+    public class Sprite : Object
+    {
+    }
+}
