@@ -61,10 +61,10 @@ namespace Host
             SceneKit.Label<SetBrightChestText>("Label", Offer<PurchaseWithGems>(store, "BrightChest", "bright", 1, 300));
             Offer<PurchaseWithGems>(store, "Gold", "gold", 1000, 20);
             // Gem packs for money: the store would report the product id, the gem count, to
-            // PurchaseWithMoney.OnPurchaseComplete, and the pack gives its gems. A tap here buys
+            // PurchaseWithMoney.OnPurchaseComplete, and Manager gives its gems. A tap here buys
             // nothing.
-            MoneyOffer(store, "Gems100", "gems", 100);
-            MoneyOffer(store, "Gems500", "gems", 500);
+            MoneyOffer(store, "Gems100", "100");
+            MoneyOffer(store, "Gems500", "500");
             return root;
         }
 
@@ -116,7 +116,7 @@ namespace Host
         static Transform MoneySpecial(Transform specials, string name)
         {
             GameObject panel = SceneKit.Obj(name, specials);
-            MoneyOffer(panel.transform, "Button", "", 0);
+            MoneyOffer(panel.transform, "Button", "");
             panel.SetActive(false);
             return panel.transform;
         }
@@ -144,12 +144,10 @@ namespace Host
             return offer.transform;
         }
 
-        static void MoneyOffer(Transform parent, string name, string purchaseObject, int purchaseAmount)
+        static void MoneyOffer(Transform parent, string name, string cost)
         {
-            GameObject offer = OfferButton(parent, name, purchaseAmount == 0 ? "" : purchaseAmount.ToString());
-            PurchaseWithMoney purchase = offer.AddComponent<PurchaseWithMoney>();
-            purchase.purchaseObject = purchaseObject;
-            purchase.purchaseAmount = purchaseAmount;
+            GameObject offer = OfferButton(parent, name, cost);
+            offer.AddComponent<PurchaseWithMoney>();
             offer.AddComponent<ChestDisplayController>();
         }
 

@@ -167,7 +167,6 @@ public class ChestDisplayController : MonoBehaviour
     {
         PurchaseWithGold purchaseWithGold = GetComponent<PurchaseWithGold>();
         PurchaseWithGems purchaseWithGems = GetComponent<PurchaseWithGems>();
-        PurchaseWithMoney purchaseWithMoney = GetComponent<PurchaseWithMoney>();
         if (purchaseWithGold != null)
         {
             GivePurchase(purchaseWithGold.purchaseObject, purchaseWithGold.purchaseAmount);
@@ -176,13 +175,9 @@ public class ChestDisplayController : MonoBehaviour
         {
             GivePurchase(purchaseWithGems.purchaseObject, purchaseWithGems.purchaseAmount);
         }
-        else if (purchaseWithMoney != null)
-        {
-            // Paid for (the store's report): a gem pack gives its gems. A special's paid chest
-            // waits on its own panel to be claimed, so its button sells nothing here.
-            GivePurchase(purchaseWithMoney.purchaseObject, purchaseWithMoney.purchaseAmount);
-        }
-        else
+        // Paid offers need nothing more here: a gem pack's gems came with
+        // Manager.addPurchaseHistoryGems, and a special's paid chest waits on its own panel.
+        else if (GetComponent<PurchaseWithMoney>() == null)
         {
             int kind = getKindIndex();
             if (kind == -1)

@@ -725,13 +725,15 @@ public class Manager : MonoBehaviour
     }
 
     /// <summary>
-    /// A gem pack paid for: the history adds its gems and the time of the purchase. The pack's
-    /// panel gives the gems themselves when its chest opens (ChestDisplayController.OpenChest).
+    /// A gem pack paid for: the player gets its gems, and the history adds them and the time of
+    /// the purchase.
     /// </summary>
     public void addPurchaseHistoryGems(int gems)
     {
+        save.gems += gems;
         save.purchaseHistory.gems += gems;
         RecordPurchase();
+        UpdateBanners();
     }
 
     void RecordPurchase()

@@ -3,9 +3,6 @@ using UnityEngine.UI;
 
 public class PurchaseWithMoney : MonoBehaviour {
 
-    public string purchaseObject;
-    public int purchaseAmount;
-
 	// Use this for initialization
 	void Start () {
 	

@@ -739,20 +739,13 @@ public class TranslationText : MonoBehaviour
         return TranslationText3.HowToWinTranslations[Manager.instance.getLanguageIndex()];
     }
 
-    /// <summary>
-    /// This reads entry 0 of its array instead of calling getLanguageIndex(), so the selected
-    /// language has no effect on the text returned.
-    /// </summary>
     public static string Bonuses()
     {
-        return TranslationText3.BonusesTranslations[0];
+        return TranslationText3.BonusesTranslations[Manager.instance.getLanguageIndex()];
     }
 
-    /// <summary>
-    /// Like Bonuses, this always returns the entry at index 0 and does not use the language index.
-    /// </summary>
     public static string BonusesInformation()
     {
-        return TranslationText3.BonusesInformationTranslations[0];
+        return TranslationText3.BonusesInformationTranslations[Manager.instance.getLanguageIndex()];
     }
 }

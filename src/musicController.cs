@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The battle music on the player's object: it plays when the player has music on, and at the end
-/// of the match GameState switches it to the victory, defeat or draw tune.
+/// The battle music on the player's object: it plays when the player has music on (the menu's
+/// music toggle), and at the end of the match GameState switches it to the victory, defeat or
+/// draw tune.
 /// </summary>
 public class musicController : MonoBehaviour
 {
@@ -14,6 +15,10 @@ public class musicController : MonoBehaviour
     void Start()
     {
         musicAudioSource.enabled = Manager.instance.getMusic();
+        if (musicAudioSource.enabled)
+        {
+            musicAudioSource.Play();
+        }
     }
 
     // isWin: 1 victory, 0 draw, -1 defeat
@@ -32,6 +37,9 @@ public class musicController : MonoBehaviour
             musicAudioSource.clip = drawMusic;
         }
         musicAudioSource.loop = false;
-        musicAudioSource.Play();
+        if (musicAudioSource.enabled)
+        {
+            musicAudioSource.Play();
+        }
     }
 }

@@ -25,6 +25,7 @@ namespace UnityEngine.Networking.Match
             {
                 listedMatches = new List<MatchInfoSnapshot>();
                 failCreate = false;
+                lastNetworkId = 0;
             });
         }
 
