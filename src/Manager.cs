@@ -109,7 +109,6 @@ public class Manager : MonoBehaviour
         if (File.Exists(path))
         {
             save = JsonUtility.FromJson<Save>(File.ReadAllText(path));
-            FillEmptySlots(save);
         }
         else
         {
@@ -136,62 +135,17 @@ public class Manager : MonoBehaviour
     /// </summary>
     void FillEmptySlots(Save s)
     {
-        if (s.gameUnits == null || s.gameUnits.Length != 9)
-        {
-            Array.Resize(ref s.gameUnits, 9);
-        }
         for (int i = 0; i < s.gameUnits.Length; i++)
         {
-            if (s.gameUnits[i] == null)
-            {
-                s.gameUnits[i] = new Unit();
-            }
-        }
-        if (s.unitExp == null || s.unitExp.Length != 12)
-        {
-            Array.Resize(ref s.unitExp, 12);
+            s.gameUnits[i] = new Unit();
         }
         for (int i = 0; i < s.unitExp.Length; i++)
         {
-            if (s.unitExp[i] == null)
-            {
-                s.unitExp[i] = new Exp();
-            }
-        }
-        if (s.gameChests == null || s.gameChests.Length != 4)
-        {
-            Array.Resize(ref s.gameChests, 4);
+            s.unitExp[i] = new Exp();
         }
         for (int i = 0; i < s.gameChests.Length; i++)
         {
-            if (s.gameChests[i] == null)
-            {
-                s.gameChests[i] = new Chest();
-            }
-        }
-        if (s.special == null)
-        {
-            s.special = new Chest();
-        }
-        if (s.boughtChest == null)
-        {
-            s.boughtChest = new Chest();
-        }
-        if (s.freeChest == null)
-        {
-            s.freeChest = new Chest();
-        }
-        if (s.flagChest == null)
-        {
-            s.flagChest = new Chest();
-        }
-        if (s.recentMatchHistory == null)
-        {
-            s.recentMatchHistory = new List<int>();
-        }
-        if (s.purchaseHistory == null)
-        {
-            s.purchaseHistory = new PurchaseHistory();
+            s.gameChests[i] = new Chest();
         }
     }
 
@@ -245,16 +199,7 @@ public class Manager : MonoBehaviour
             internetRequiredText.text = string.Empty;
             retryingConnectionText.text = string.Empty;
             retryConnectButton.gameObject.SetActive(false);
-            createGame game = null;
-            if (NetworkManager.singleton != null)
-            {
-                game = NetworkManager.singleton.GetComponent<createGame>();
-            }
-            if (game == null)
-            {
-                game = FindObjectOfType<createGame>();
-            }
-            game.ContinueSetupInternetOn();
+            NetworkManager.singleton.GetComponent<createGame>().ContinueSetupInternetOn();
         }
         else
         {
@@ -328,14 +273,14 @@ public class Manager : MonoBehaviour
     }
 
     /// <summary>
-    /// A loss can take score away, down to 0. A highest score that passes a new multiple of 500
+    /// A loss can take score away. A highest score that passes a new multiple of 500
     /// (up to 5000) unlocks a unit type, and a score that reaches the score of an army slot still
     /// empty for the first time opens a spot; both are announced in the menu.
     /// </summary>
     public void addScore(int amount)
     {
         int previousHighest = save.highestScoreReached;
-        save.score = Mathf.Max(0, save.score + amount);
+        save.score += amount;
         if (save.score > save.highestScoreReached)
         {
             save.highestScoreReached = save.score;

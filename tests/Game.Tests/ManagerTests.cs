@@ -97,11 +97,11 @@ public class ManagerTests
         Assert.Equal(2, m.getTypesUnlocked().Length);
         m.addScore(1);
         Assert.Equal(new[] { "swordsman", "archer", "cavalry" }, m.getTypesUnlocked());
-        // A lost score keeps what the highest score unlocked; the score stops at 0.
-        m.addScore(-800);
-        Assert.Equal(0, m.getScore());
+        // A lost score keeps what the highest score unlocked.
+        m.addScore(-300);
+        Assert.Equal(200, m.getScore());
         Assert.Equal(3, m.getTypesUnlocked().Length);
-        m.addScore(2600);
+        m.addScore(2300);
         Assert.Equal(new[] { "swordsman", "archer", "cavalry", "shakespeare", "worker", "catapult", "healer" }, m.getTypesUnlocked());
         m.addScore(9000);
         Assert.Equal(12, m.getTypesUnlocked().Length);
