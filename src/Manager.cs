@@ -471,7 +471,7 @@ public class Manager : MonoBehaviour
         info.maxRangeMultiplier = 1;
         if (type == "swordsman")
         {
-            SetUnitInfo(info, 200, 0.2f, 10, 0.8f, 1f, 0.0005f, 0.05f, 0);
+            SetUnitInfo(info, 300, 0.2f, 10, 0.8f, 1f, 0.0005f, 0.05f, 0);
             info.rotationSpeed = 0.3f;
             info.attackSpeed = 3;
         }

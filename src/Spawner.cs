@@ -152,7 +152,7 @@ public partial class Spawner : NetworkBehaviour
         }
         else if (meanMatch > 0.8f)
         {
-            numberToMake++;
+            numberToMake = Mathf.Min(9, numberToMake + 1);
         }
 
         gameUnits = new Unit[numberToMake];

@@ -113,6 +113,13 @@ public partial class UnitController : NetworkBehaviour
 		networkLobbyManager = (NetworkLobbyManager)NetworkManager.singleton;
 
 		gameState = GameState.instance;
+		// Counted as it comes, the way Update tells our units from the enemy's.
+		if(this.hasAuthority || (!isBot && !isOnlineMatch)){
+			gameState.addLocalPlayerUnit();
+		}
+		else{
+			gameState.addRemotePlayerUnit();
+		}
 
 		unitHealth = GetComponent<UnitHealth>();
 		unitDeath = GetComponent<UnitDeath>();

@@ -34,8 +34,6 @@ public class unitClass
                 attackRadius = 0.8f;
                 attackDamage = 10;
                 maxHealth = 300;
-                // This second assignment wins, so level 0 swordsmen have 200 max health, not 300.
-                maxHealth = 200;
                 sightDistance = 2;
                 rotSpeed = 0.3f;
             }

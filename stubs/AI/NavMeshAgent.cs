@@ -20,10 +20,9 @@ namespace UnityEngine.AI
             }
         }
 
-        public bool SetDestination(Vector3 value)
+        public void SetDestination(Vector3 value)
         {
             destination = value;
-            return true;
         }
 
         // Straight to the destination, so the point it heads for is the destination itself.

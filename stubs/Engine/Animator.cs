@@ -20,6 +20,7 @@ namespace UnityEngine
         {
         }
 
+        // Triggers are taken at once, so the animator is never between two states.
         public bool IsInTransition(int layerIndex)
         {
             return false;
@@ -48,11 +49,6 @@ namespace UnityEngine
         public bool IsTag(string tag)
         {
             return state == tag;
-        }
-
-        public bool IsName(string name)
-        {
-            return state == name;
         }
     }
 }

@@ -19,10 +19,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class SpaceAttribute : Attribute
     {
-        public SpaceAttribute()
-        {
-        }
-
         public SpaceAttribute(float height)
         {
         }

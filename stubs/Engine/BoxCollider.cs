@@ -4,12 +4,11 @@ namespace UnityEngine
     // The box is taken as the sphere through its half extents' largest component.
     public class BoxCollider : Collider
     {
-        public Vector3 center;
         public Vector3 size = Vector3.one;
 
         internal override void Shape(out Vector3 a, out Vector3 b, out float r)
         {
-            a = transform.TransformPoint(center);
+            a = transform.position;
             b = a;
             r = MaxAbs(Vector3.Scale(size, transform.lossyScale)) * 0.5f;
         }

@@ -19,10 +19,6 @@ namespace UnityEngine
             this.a = a;
         }
 
-        public Color(float r, float g, float b) : this(r, g, b, 1f)
-        {
-        }
-
         internal static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
         public override bool Equals(object other)
         {

@@ -26,7 +26,6 @@ namespace UnityEngine
         public override string name
         {
             get { return owner == null ? base.name : owner.name; }
-            set { owner.name = value; }
         }
 
         public bool CompareTag(string value)

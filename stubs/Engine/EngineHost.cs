@@ -17,7 +17,7 @@ namespace UnityEngine
         public static readonly Dictionary<string, Action> SceneBuilders = new Dictionary<string, Action>();
 
         // Other stand-ins add their own reset here (singletons, services).
-        public static readonly List<Action> ResetHooks = new List<Action>();
+        internal static readonly List<Action> ResetHooks = new List<Action>();
 
         // Debug.Log and print write here.
         public static TextWriter Log = TextWriter.Null;
@@ -47,11 +47,6 @@ namespace UnityEngine
         static double now;
         static string pendingScene;
         internal static string activeScene = "";
-
-        internal static double Now
-        {
-            get { return now; }
-        }
 
         public static void Reset()
         {
@@ -360,11 +355,6 @@ namespace UnityEngine
         internal static void CancelInvokes(MonoBehaviour target, string method)
         {
             invokes.RemoveAll(i => ReferenceEquals(i.target, target) && (method == null || i.method == method));
-        }
-
-        internal static bool HasInvoke(MonoBehaviour target, string method)
-        {
-            return invokes.Exists(i => ReferenceEquals(i.target, target) && i.method == method);
         }
 
         static void RunInvokes()

@@ -157,7 +157,7 @@ namespace UnityEngine
             return false;
         }
 
-        public T GetComponentInParent<T>()
+        internal T GetComponentInParent<T>()
         {
             if (!activeInHierarchy)
             {
@@ -172,39 +172,6 @@ namespace UnityEngine
                 }
             }
             return default(T);
-        }
-
-        public static GameObject Find(string name)
-        {
-            string[] parts = name.Split('/');
-            bool fromRoot = name.StartsWith("/");
-            foreach (GameObject go in EngineHost.LiveGameObjects(true))
-            {
-                if (!go.activeInHierarchy || go.name != parts[parts.Length - 1])
-                {
-                    continue;
-                }
-                Transform t = go.transformValue;
-                bool match = true;
-                for (int i = parts.Length - 2; i >= (fromRoot ? 1 : 0); i--)
-                {
-                    t = t.parent;
-                    if (t == null || t.gameObject.name != parts[i])
-                    {
-                        match = false;
-                        break;
-                    }
-                }
-                if (match && fromRoot && t.parent != null)
-                {
-                    match = false;
-                }
-                if (match)
-                {
-                    return go;
-                }
-            }
-            return null;
         }
 
         public static GameObject FindGameObjectWithTag(string tag)

@@ -6,7 +6,7 @@ namespace UnityEngine
     public class LineRenderer : Renderer
     {
         public Gradient colorGradient = new Gradient();
-        public Vector3[] points = new Vector3[2];
+        internal Vector3[] points = new Vector3[2];
 
         public int positionCount
         {
@@ -24,8 +24,8 @@ namespace UnityEngine
     [Serializable]
     public class Gradient
     {
-        public GradientColorKey[] colorKeys = new GradientColorKey[0];
-        public GradientAlphaKey[] alphaKeys = new GradientAlphaKey[0];
+        internal GradientColorKey[] colorKeys = new GradientColorKey[0];
+        internal GradientAlphaKey[] alphaKeys = new GradientAlphaKey[0];
 
         public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
         {
@@ -37,8 +37,8 @@ namespace UnityEngine
     [Serializable]
     public struct GradientColorKey
     {
-        public Color color;
-        public float time;
+        internal Color color;
+        internal float time;
 
         public GradientColorKey(Color col, float time)
         {
@@ -50,8 +50,8 @@ namespace UnityEngine
     [Serializable]
     public struct GradientAlphaKey
     {
-        public float alpha;
-        public float time;
+        internal float alpha;
+        internal float time;
 
         public GradientAlphaKey(float alpha, float time)
         {

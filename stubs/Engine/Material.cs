@@ -1,14 +1,9 @@
-// Stand-in for the Unity engine's Material and Sprite (UnityEngine), written for this project's scripts; not Unity's code.
+// Stand-in for the Unity engine's Material (UnityEngine), written for this project's scripts; not Unity's code.
 namespace UnityEngine
 {
     // A blank placeholder for the game's art.
     public class Material : Object
     {
         public Color color = Color.white;
-    }
-
-    // A blank placeholder for the game's art.
-    public class Sprite : Object
-    {
     }
 }

@@ -5,10 +5,8 @@ namespace UnityEngine
 {
     public static class Mathf
     {
-        internal const float PI = (float)Math.PI;
         internal const float Deg2Rad = (float)(Math.PI / 180.0);
         internal const float Rad2Deg = (float)(180.0 / Math.PI);
-        internal const float Infinity = float.PositiveInfinity;
 
         public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
         public static float Abs(float f) { return Math.Abs(f); }
@@ -27,11 +25,6 @@ namespace UnityEngine
             return value < min ? min : (value > max ? max : value);
         }
 
-        public static int Clamp(int value, int min, int max)
-        {
-            return value < min ? min : (value > max ? max : value);
-        }
-
         internal static float Clamp01(float value)
         {
             return Clamp(value, 0f, 1f);
@@ -42,37 +35,23 @@ namespace UnityEngine
             return a + (b - a) * Clamp01(t);
         }
 
+        // A critically damped spring (its rate 2 / smoothTime) pulls the value towards the target; the spring's
+        // equation is solved exactly over the frame's deltaTime, and the value never passes the target.
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
         {
-            return SmoothDamp(current, target, ref currentVelocity, smoothTime, Infinity, Time.deltaTime);
-        }
-
-        public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed)
-        {
-            return SmoothDamp(current, target, ref currentVelocity, smoothTime, maxSpeed, Time.deltaTime);
-        }
-
-        // A critically damped spring towards the target.
-        public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed, float deltaTime)
-        {
-            smoothTime = Max(0.0001f, smoothTime);
-            float omega = 2f / smoothTime;
-            float x = omega * deltaTime;
-            float exp = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
-            float change = current - target;
-            float originalTarget = target;
-            float maxChange = maxSpeed * smoothTime;
-            change = Clamp(change, -maxChange, maxChange);
-            target = current - change;
-            float temp = (currentVelocity + omega * change) * deltaTime;
-            currentVelocity = (currentVelocity - omega * temp) * exp;
-            float output = target + (change + temp) * exp;
-            if (originalTarget - current > 0f == output > originalTarget)
+            float rate = 2f / Max(0.0001f, smoothTime);
+            float offset = current - target;
+            float dt = Time.deltaTime;
+            double k = currentVelocity + rate * offset;
+            double decay = Math.Exp(-rate * dt);
+            float next = target + (float)((offset + k * dt) * decay);
+            currentVelocity = (float)((currentVelocity - rate * k * dt) * decay);
+            if ((offset < 0f && next > target) || (offset > 0f && next < target))
             {
-                output = originalTarget;
-                currentVelocity = (output - originalTarget) / deltaTime;
+                next = target;
+                currentVelocity = 0f;
             }
-            return output;
+            return next;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace UnityEngine
         public virtual string name
         {
             get { return objectName; }
-            set { objectName = value; }
+            internal set { objectName = value; }
         }
 
         public override string ToString()

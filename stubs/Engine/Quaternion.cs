@@ -38,7 +38,7 @@ namespace UnityEngine
             return AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
         }
 
-        public static Quaternion Euler(Vector3 euler)
+        internal static Quaternion Euler(Vector3 euler)
         {
             return Euler(euler.x, euler.y, euler.z);
         }
@@ -86,7 +86,7 @@ namespace UnityEngine
             return LookRotation(forward, Vector3.up);
         }
 
-        public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
+        internal static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
         {
             Vector3 f = forward.normalized;
             if (f.sqrMagnitude < 1e-12f)

@@ -4,7 +4,7 @@ namespace UnityEngine
     // The values set on the body are kept (a body of mass 1); nothing here moves it.
     public class Rigidbody : Component
     {
-        public Vector3 velocity;
+        internal Vector3 velocity;
         public bool isKinematic;
         public float drag;
         public RigidbodyConstraints constraints;
@@ -24,7 +24,7 @@ namespace UnityEngine
             AddForce(new Vector3(x, y, z), mode);
         }
 
-        public void AddForce(Vector3 force, ForceMode mode)
+        void AddForce(Vector3 force, ForceMode mode)
         {
             velocity += mode == ForceMode.Impulse ? force : force * EngineHost.FixedDeltaTime;
         }

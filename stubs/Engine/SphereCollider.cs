@@ -3,12 +3,11 @@ namespace UnityEngine
 {
     public class SphereCollider : Collider
     {
-        public Vector3 center;
         public float radius = 0.5f;
 
         internal override void Shape(out Vector3 a, out Vector3 b, out float r)
         {
-            a = transform.TransformPoint(center);
+            a = transform.position;
             b = a;
             r = radius * MaxAbs(transform.lossyScale);
         }

@@ -22,7 +22,6 @@ namespace UnityEngine
         public Transform parent
         {
             get { return parentValue; }
-            set { SetParent(value, true); }
         }
 
         internal Transform root
@@ -211,11 +210,6 @@ namespace UnityEngine
             Vector3 local = Quaternion.Inverse(rotation) * (point - position);
             Vector3 s = lossyScale;
             return new Vector3(Div(local.x, s.x), Div(local.y, s.y), Div(local.z, s.z));
-        }
-
-        public void LookAt(Transform target)
-        {
-            LookAt(target.position);
         }
 
         public void LookAt(Vector3 worldPosition)

@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-    public class UnityException : Exception
+    internal class UnityException : Exception
     {
         public UnityException(string message) : base(message)
         {

@@ -32,6 +32,7 @@ namespace UnityEngine.Networking
             }
         }
 
+        // The base behaviour has no synced state of its own: nothing is written and nothing changed.
         public virtual bool OnSerialize(NetworkWriter writer, bool initialState)
         {
             return false;

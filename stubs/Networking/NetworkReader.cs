@@ -57,32 +57,20 @@ namespace UnityEngine.Networking
             return value;
         }
 
-        // The forms are described at NetworkWriter.WritePackedUInt32.
+        // The form is described at NetworkWriter.WritePackedUInt32.
         public uint ReadPackedUInt32()
         {
-            byte first = ReadByte();
-            if (first <= 240)
+            uint value = 0;
+            for (int shift = 0; shift < 35; shift += 7)
             {
-                return first;
+                byte b = ReadByte();
+                value |= (uint)(b & 0x7F) << shift;
+                if (b < 0x80)
+                {
+                    return value;
+                }
             }
-            if (first <= 248)
-            {
-                return 240 + (uint)(first - 241) * 256 + ReadByte();
-            }
-            if (first == 249)
-            {
-                uint high = ReadByte();
-                return 2288 + high * 256 + ReadByte();
-            }
-            if (first == 250)
-            {
-                return ReadLittleEndian(3);
-            }
-            if (first == 251)
-            {
-                return ReadLittleEndian(4);
-            }
-            throw new InvalidDataException("NetworkReader: " + first + " does not start a packed uint");
+            throw new InvalidDataException("NetworkReader: a packed uint longer than five bytes");
         }
     }
 }

@@ -38,41 +38,15 @@ namespace UnityEngine.Networking
             bytes.AddRange(utf8);
         }
 
-        // Small numbers take fewer bytes. The first byte tells the form:
-        //   0..240    the value itself;
-        //   241..248  two bytes: 240 + (first - 241) * 256 + second, for 241..2287;
-        //   249       then two bytes high, low: 2288 + that, for 2288..67823;
-        //   250       then the value in three little-endian bytes;
-        //   251       then the value in four little-endian bytes.
+        // Small numbers take fewer bytes: seven bits a byte, lowest first; the top bit of a byte says that more follow.
         public void WritePackedUInt32(uint value)
         {
-            if (value <= 240)
+            while (value >= 0x80)
             {
-                bytes.Add((byte)value);
+                bytes.Add((byte)(value | 0x80));
+                value >>= 7;
             }
-            else if (value <= 2287)
-            {
-                uint rest = value - 240;
-                bytes.Add((byte)(241 + (rest >> 8)));
-                bytes.Add((byte)(rest & 0xFF));
-            }
-            else if (value <= 67823)
-            {
-                uint rest = value - 2288;
-                bytes.Add(249);
-                bytes.Add((byte)(rest >> 8));
-                bytes.Add((byte)(rest & 0xFF));
-            }
-            else if (value <= 0xFFFFFF)
-            {
-                bytes.Add(250);
-                WriteLittleEndian(value, 3);
-            }
-            else
-            {
-                bytes.Add(251);
-                WriteLittleEndian(value, 4);
-            }
+            bytes.Add((byte)value);
         }
 
         void WriteLittleEndian(uint value, int count)

@@ -7,19 +7,19 @@ namespace UnityEngine.UI
     public class Toggle : Behaviour
     {
         public ToggleEvent onValueChanged = new ToggleEvent();
-        [SerializeField] bool m_IsOn = true;
+        bool isOnValue = true;
 
         // A change raises onValueChanged.
         public bool isOn
         {
-            get { return m_IsOn; }
+            get { return isOnValue; }
             set
             {
-                if (m_IsOn == value)
+                if (isOnValue == value)
                 {
                     return;
                 }
-                m_IsOn = value;
+                isOnValue = value;
                 onValueChanged.Invoke(value);
             }
         }

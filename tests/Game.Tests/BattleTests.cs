@@ -180,6 +180,9 @@ public class BattleTests
         HashSet<UnitController> bot = new HashSet<UnitController>(Units(true));
         Assert.Equal(5, player.Count);
         Assert.Equal(5, bot.Count);
+        // Each unit is counted as it comes, before and after the recount at 4 s.
+        Assert.Equal(5, GameState.instance.getLocalPlayerUnitsAlive());
+        Assert.Equal(5, GameState.instance.getRemotePlayerUnitsAlive());
         for (float t = 0; t < 45; t += 0.5f)
         {
             GameFixture.Run(0.5f);
@@ -189,9 +192,30 @@ public class BattleTests
             {
                 Assert.Equal(5, player.Count);
             }
+            Assert.Equal(GameObject.FindGameObjectsWithTag("myUnit").Length, GameState.instance.getLocalPlayerUnitsAlive());
         }
         Assert.Equal(7, player.Count);
         Assert.Equal(7, bot.Count);
+        GameFixture.NoScriptErrors();
+    }
+
+    [Fact]
+    public void AWinningStrongPlayerMeetsABotArmyOfAtMostNine()
+    {
+        // Score 4000 gives the bot nine units; six wins in a row would add one more, but nine is the most.
+        GameFixture.StartMenu();
+        Manager.instance.addScore(4000);
+        for (int i = 0; i < 6; i++)
+        {
+            Manager.instance.addRecentMatchHistory(1);
+        }
+        GameFixture.Tap("Canvas/BattleButton");
+        for (int i = 0; i < 5000 && ActiveScene != "MainGame"; i++)
+        {
+            EngineHost.Step();
+        }
+        GameFixture.Run(2);
+        Assert.Equal(5, Units(true).Count);
         GameFixture.NoScriptErrors();
     }
 

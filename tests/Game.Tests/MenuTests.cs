@@ -320,7 +320,7 @@ public class MenuTests
                 health = unit.maxHealth;
             }
         }
-        Assert.Equal(200, new unitClass(0, 0).maxHealth);
+        Assert.Equal(300, new unitClass(0, 0).maxHealth);
         Assert.Null(new unitClass(6, 0).unitType);
     }
 }

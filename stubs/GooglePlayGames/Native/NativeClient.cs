@@ -5,7 +5,7 @@ using System.IO;
 
 namespace GooglePlayGames.Native
 {
-    public class NativeClient
+    internal class NativeClient
     {
         readonly List<string> achievementOrder = new List<string>();
         readonly HashSet<string> unlocked = new HashSet<string>();
