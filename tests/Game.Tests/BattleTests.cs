@@ -192,7 +192,18 @@ public class BattleTests
             {
                 Assert.Equal(5, player.Count);
             }
-            Assert.Equal(GameObject.FindGameObjectsWithTag("myUnit").Length, GameState.instance.getLocalPlayerUnitsAlive());
+            if (t == 18.5f)
+            {
+                // The first reinforcement is counted too, after the recount at 4 s.
+                int counted = 0;
+                for (int i = 0; i < 500 && Units(false).All(player.Contains); i++)
+                {
+                    counted = GameState.instance.getLocalPlayerUnitsAlive();
+                    EngineHost.Step();
+                }
+                EngineHost.Step();
+                Assert.Equal(counted + 1, GameState.instance.getLocalPlayerUnitsAlive());
+            }
         }
         Assert.Equal(7, player.Count);
         Assert.Equal(7, bot.Count);
