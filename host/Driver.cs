@@ -215,26 +215,6 @@ namespace Host
             return sb.ToString();
         }
 
-        /// <summary>The buttons and toggles a tap would reach now.</summary>
-        public static string Buttons()
-        {
-            StringBuilder sb = new StringBuilder("buttons");
-            foreach (GameObject go in EngineHost.AllGameObjects())
-            {
-                if (!go.activeInHierarchy)
-                {
-                    continue;
-                }
-                Button button = go.GetComponent<Button>();
-                Toggle toggle = go.GetComponent<Toggle>();
-                if ((button != null && button.enabled) || (toggle != null && toggle.enabled))
-                {
-                    sb.Append("\n  " + PathOf(go));
-                }
-            }
-            return sb.ToString();
-        }
-
         static string Short(string s)
         {
             s = s.Replace("\n", "\\n");
@@ -246,7 +226,7 @@ namespace Host
             return f.ToString("0.##", CultureInfo.InvariantCulture);
         }
 
-        public const string Help = "commands: tap <path> | wait <seconds> | touch begin|move|end <x> <y> | show | buttons | quit";
+        public const string Help = "commands: tap <path> | wait <seconds> | touch begin|move|end <x> <y> | show | quit";
 
         /// <summary>
         /// Runs one command line and returns what the host prints for it; quit is set by "quit".
@@ -297,8 +277,6 @@ namespace Host
                         return Touch(words[1], a, b);
                     case "show":
                         return Show();
-                    case "buttons":
-                        return Buttons();
                     case "quit":
                         quit = true;
                         return "bye";
