@@ -16,7 +16,6 @@ namespace Host
     {
         public const string FirstScene = "HunterMenu2";
 
-        static Vector2 touchPosition;
         static bool touching;
 
         public static void RegisterScenes()
@@ -128,7 +127,6 @@ namespace Host
             if (phase == "begin")
             {
                 touchPhase = TouchPhase.Began;
-                touchPosition = position;
             }
             else if (phase == "move" && touching)
             {
@@ -143,11 +141,8 @@ namespace Host
                 return touching ? "touch begin|move|end <x> <y>" : "no finger down: touch begin <x> <y> first";
             }
             UnityEngine.Touch touch = new UnityEngine.Touch();
-            touch.fingerId = 0;
             touch.phase = touchPhase;
-            touch.deltaPosition = new Vector2(x - touchPosition.x, y - touchPosition.y);
             touch.position = position;
-            touchPosition = position;
             Input.SetTouches(touch);
             EngineHost.Step();
             if (touchPhase == TouchPhase.Ended)
@@ -159,7 +154,6 @@ namespace Host
             {
                 touching = true;
                 touch.phase = TouchPhase.Stationary;
-                touch.deltaPosition = new Vector2(0, 0);
                 Input.SetTouches(touch);
             }
             return "touch " + phase + " at " + F(x) + " " + F(y);
