@@ -26,8 +26,6 @@ public class ChestDisplayController : MonoBehaviour
     static int[] goldRewards = { 50, 150, 400, 800, 1500, 3000 };
     // Opening at once costs one gem for every started 5 minutes still to wait.
     static int secondsPerGem = 300;
-    // The getUnitExp order.
-    static string[] unitTypes = { "swordsman", "archer", "cavalry", "shakespeare", "worker", "catapult", "healer", "ram", "assassin", "ballista", "mage", "barrel" };
 
     private DateTime epochStart = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
     private bool isSlotReady;
@@ -238,14 +236,11 @@ public class ChestDisplayController : MonoBehaviour
 
     void GiveChest(int kind)
     {
-        string[] typesUnlocked = Manager.instance.getTypesUnlocked();
-        for (int i = 0; i < typesUnlocked.Length; i++)
+        // The unlocked types are the first ones of the getUnitExp order.
+        int typesUnlocked = Manager.instance.getTypesUnlocked().Length;
+        for (int i = 0; i < typesUnlocked; i++)
         {
-            int typeIndex = Array.IndexOf(unitTypes, typesUnlocked[i]);
-            if (typeIndex != -1)
-            {
-                Manager.instance.getUnitExp()[typeIndex].total += expRewards[kind];
-            }
+            Manager.instance.getUnitExp()[i].total += expRewards[kind];
         }
         Manager.instance.SaveGame();
         Manager.instance.addGold(goldRewards[kind]);
