@@ -17,8 +17,6 @@ namespace Host
     /// </summary>
     public static class MainGameScene
     {
-        public static readonly string[] UnitTypes = { "swordsman", "archer", "cavalry", "shakespeare", "worker", "catapult", "healer", "ram", "assassin", "ballista", "mage", "barrel" };
-
         public static void Build()
         {
             Camera mainCamera = BuildMainCamera();
@@ -306,7 +304,7 @@ namespace Host
             controller.barrelBlueMaterial = new Material();
             controller.myHorse = new Material();
 
-            foreach (string type in UnitTypes)
+            foreach (string type in MenuArmy.Types)
             {
                 Transform spine;
                 GameObject model = BuildModel(type, unit.transform, out spine);

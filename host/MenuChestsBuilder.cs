@@ -12,8 +12,6 @@ namespace Host
     {
         // Chest kinds in the order ChestDisplayController indexes a slot's "Chests" child.
         static readonly string[] ChestImageNames = { "Wooden", "Golden", "Velvet", "Eye", "Lords", "Bright" };
-        // The unit special's icons, in the getUnitExp order PurchaseSpecialController indexes.
-        static readonly string[] UnitIconNames = { "swordsman", "archer", "cavalry", "shakespeare", "worker", "catapult", "healer", "ram", "assassin", "ballista", "mage", "barrel" };
 
         public static void Build()
         {
@@ -76,12 +74,13 @@ namespace Host
             PurchaseSpecialController controller = root.AddComponent<PurchaseSpecialController>();
             controller.turnoverTime = 86400;
 
-            // 0: the unit special, free exp for the unit type whose icon it shows.
+            // 0: the unit special, free exp for the unit type whose icon it shows (icons in the
+            // getUnitExp order PurchaseSpecialController indexes).
             GameObject unitSpecial = SceneKit.Obj("UnitSpecial", specials);
             Transform icons = SceneKit.Obj("Units", unitSpecial.transform).transform;
-            for (int i = 0; i < UnitIconNames.Length; i++)
+            for (int i = 0; i < MenuArmy.Types.Length; i++)
             {
-                SceneKit.Image(UnitIconNames[i], icons).gameObject.SetActive(false);
+                SceneKit.Image(MenuArmy.Types[i], icons).gameObject.SetActive(false);
             }
             SceneKit.Label<SetFreeText>("Label", Offer<PurchaseWithGold>(unitSpecial.transform, "Button", "exp", 500, 0));
             controller.currentExpTotal = SceneKit.Label("ExpTotal", unitSpecial.transform);
