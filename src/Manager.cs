@@ -8,8 +8,8 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The player's state and its save file. One instance is kept across scenes; UserSettings sits on
-/// the same object. isInitialisation stays true until the save has been read in Start, and the
-/// scripts that poll it wait until then.
+/// the same object. The save is read in Awake, so that the loading screen shows its language;
+/// isInitialisation stays true until Start, and the scripts that poll it wait until then.
 /// </summary>
 public class Manager : MonoBehaviour
 {
@@ -49,7 +49,7 @@ public class Manager : MonoBehaviour
         }
         instance = this;
         DontDestroyOnLoad(gameObject);
-        save = NewSave();
+        LoadGame();
         SceneManager.sceneLoaded += OnSceneLoaded;
     }
 
@@ -63,7 +63,6 @@ public class Manager : MonoBehaviour
         {
             retryConnectButton.onClick.AddListener(RetryConnection);
         }
-        LoadGame();
         ReadSpotUnlockScores();
         isInitialisation = false;
         UpdateBanners();

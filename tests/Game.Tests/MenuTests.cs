@@ -52,7 +52,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void ALanguageButtonMarksItselfAndItsLanguageIsKept()
+    public void ALanguageButtonMarksItselfAndItsLanguageIsKeptFromTheLoadingScreenOn()
     {
         string dir = GameFixture.StartMenu();
         GameFixture.Run(0.5f);
@@ -65,6 +65,8 @@ public class MenuTests
         Assert.Equal("Arquero", GameFixture.TextOf(Attributes + "/Name/UnitType"));
 
         GameFixture.StartMenu(dir);
+        Assert.Equal("Cargando", GameFixture.TextOf("NetworkManager/LoadingScreen/LoadingText"));
+        Assert.Contains(GameFixture.TextOf("NetworkManager/LoadingScreen/MessageText"), TranslationText2.LoadingMessageTranslations[20]);
         GameFixture.Run(0.5f);
         Assert.Equal(20, Manager.instance.getLanguageIndex());
         Assert.True(ImageOn("Canvas/Languages/Spanish/Marker"));
