@@ -126,8 +126,9 @@ public class BotMovementController : MonoBehaviour {
 
     void StrategyFollowLowestHealthUnit()
     {
-        // Retargeting is delayed by 0–10 whole seconds; the int overload of Range excludes 11.
-        if (!unitController.localMoving && !unitController.attacking)
+        // Retargeting is delayed by 0–10 whole seconds; the int overload of Range excludes 11. One
+        // retarget waits at a time.
+        if (!unitController.localMoving && !unitController.attacking && !IsInvoking("DelayStrategyFollowLowestHealthUnit"))
         {
             UnityEngine.Random.InitState(System.DateTime.UtcNow.Millisecond);
             int num = UnityEngine.Random.Range(0, 11);

@@ -60,9 +60,7 @@ public class FlagController : NetworkBehaviour {
             if (startMoveB)
             {
                 transform.position = Vector3.Slerp(transform.position, initialPos, t);
-                // t is static and shared by every flag. Each flag advances it, so with two flags
-                // the slide finishes about twice as fast. It goes from 0 to 1 in 5 seconds for a
-                // single flag.
+                // t goes from 0 to 1 in 5 seconds.
                 t += .2f * Time.deltaTime;
                 if (t >= 1)
                 {
@@ -130,5 +128,5 @@ public class FlagController : NetworkBehaviour {
     }
 
 
-    static float t = 0.0f;
+    float t = 0.0f;
 }

@@ -172,9 +172,9 @@ public partial class PlayerEndGameController : NetworkBehaviour
 		goldText.color = new Color(goldText.color.r, goldText.color.g, goldText.color.b, 1);
 		goldIcon.color = new Color(goldIcon.color.r, goldIcon.color.g, goldIcon.color.b, 1);
 		goldText.text = gold.ToString();
-		// The counters grow the font by one point per step, so the final size is the starting size
-		// plus the whole count.
-		goldText.fontSize = goldText.fontSize + gold;
+		// The counters grow the font by one point per step, so the rest of the count is added to
+		// the size reached so far.
+		goldText.fontSize = goldText.fontSize + (gold - displayGold);
 
 		//score
 		scoreText.color = new Color(scoreText.color.r, scoreText.color.g, scoreText.color.b, 1);

@@ -32,6 +32,19 @@ public partial class Spawner : NetworkBehaviour
     void CmdSetGameUnits(Unit[] clientGameUnits)
     {
         print("CmdSet");
+        // The server takes no stat above what the unit's type has at its level: levels stop at 9
+        // and stat points at 600 * 1.35^(level + 1), as on the attributes screen.
+        for (int i = 0; i < clientGameUnits.Length; i++)
+        {
+            Unit unit = clientGameUnits[i];
+            UnitInfo info = Manager.instance.getUnitInfo(unit.type);
+            unit.level = Mathf.Min(unit.level, 9);
+            float points = 7.905694f * Mathf.Pow(600 * Mathf.Pow(1.35f, unit.level + 1), 0.5f);
+            unit.health = Mathf.Min(unit.health, info.maxHealthMultiplier * points * info.scaledToActualHealth + info.minHealth);
+            unit.modifiedSpeed = Mathf.Min(unit.modifiedSpeed, info.maxSpeedMultiplier * points * info.scaledToActualSpeed + info.minSpeed);
+            unit.damage = Mathf.Min(unit.damage, info.maxDamageMultiplier * points * info.scaledToActualDamage + info.minDamage);
+            unit.range = Mathf.Min(unit.range, info.maxRangeMultiplier * points * info.scaledToActualRange + info.minRange);
+        }
         gameUnits = clientGameUnits;
         TrySpawn();
     }
@@ -103,7 +116,7 @@ public partial class Spawner : NetworkBehaviour
     {
         for (int i = arr.Length - 1; i > 0; i--)
         {
-            int r = UnityEngine.Random.Range(0, i);
+            int r = UnityEngine.Random.Range(0, i + 1);
             T tmp = arr[i];
             arr[i] = arr[r];
             arr[r] = tmp;
@@ -200,6 +213,7 @@ public partial class Spawner : NetworkBehaviour
         int numberToDist = Mathf.FloorToInt(totalScore / numberToMake);
         int pastRandomUnit = 5;
 
+        UnityEngine.Random.InitState(DateTime.UtcNow.Millisecond);
         for (int i = 0; i < numberToMake; i++)
         {
             int statsToMakePossibleLength = 3;
@@ -211,7 +225,6 @@ public partial class Spawner : NetworkBehaviour
             }
             else
             {
-                UnityEngine.Random.InitState(DateTime.UtcNow.Millisecond);
                 int randomUnit = UnityEngine.Random.Range(0, Mathf.Min(2 + Mathf.FloorToInt(Manager.instance.getScore() / 500f), 12));
                 if (i != 0)
                 {
@@ -468,7 +481,7 @@ public partial class Spawner : NetworkBehaviour
             }
         }
 
-        Quaternion rot = new Quaternion(0, transform.rotation.y, 0, 0);
+        Quaternion rot = new Quaternion(0, transform.rotation.y, 0, transform.rotation.w);
         GameObject singleUnit = Instantiate(Unit, pos, rot);
         UnitController unitController = singleUnit.GetComponent<UnitController>();
         UnitMoving unitMoving = singleUnit.GetComponent<UnitMoving>();
@@ -493,7 +506,7 @@ public partial class Spawner : NetworkBehaviour
             //of the first 5 units
             if (pos.x == 0 || pos.x == -0.5f)
             {
-                if (numberSpawned <= 5)
+                if (numberSpawned < 5)
                 {
 
                     //So that archers and other range attacks will be at the end
@@ -501,12 +514,14 @@ public partial class Spawner : NetworkBehaviour
                     {
                         if (gameUnits[numberSpawned].type == "archer" || gameUnits[numberSpawned].type == "catapult" || gameUnits[numberSpawned].type == "healer" || gameUnits[numberSpawned].type == "ballista" || gameUnits[numberSpawned].type == "mage")
                         {
-                            //then find units that aren't archer
-                            for (int k = 0; k < totalToSpawn; k++)
+                            //then find a unit still to come that isn't archer, and swap the two
+                            for (int k = numberSpawned + 1; k < totalToSpawn; k++)
                             {
                                 if (gameUnits[k].type != "archer" && gameUnits[k].type != "catapult" && gameUnits[k].type != "healer" && gameUnits[k].type != "ballista" && gameUnits[k].type != "mage")
                                 {
-                                    numberSpawned = k;
+                                    Unit swap = gameUnits[k];
+                                    gameUnits[k] = gameUnits[numberSpawned];
+                                    gameUnits[numberSpawned] = swap;
                                     break;
                                 }
                             }

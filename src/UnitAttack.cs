@@ -235,7 +235,7 @@ public class UnitAttack: NetworkBehaviour
         Invoke("BeginAttackTurnWithDelay", DelayTurningIntoAttackTurn);
         // Attacks only once the spine yaw is within attackRotationThreshold of the target yaw, so
         // units do not strike while still turning.
-        if (Mathf.Abs(tempRotation.eulerAngles.y - unitController.spineRotationPrev.eulerAngles.y) < attackRotationThreshold)
+        if (Mathf.Abs(Mathf.DeltaAngle(tempRotation.eulerAngles.y, unitController.spineRotationPrev.eulerAngles.y)) < attackRotationThreshold)
         {
             unitController.attacking = true;
             if (Time.time > timeSinceAttack)
@@ -343,13 +343,13 @@ public class UnitAttack: NetworkBehaviour
         
         
         Quaternion tempRotation = Quaternion.LookRotation(unitController.attackTarget.transform.position - transform.position);
-        // This first test checks the target's type for catapult, unlike the attacker checks in
-        // checkEnemyWithinRange, so the facing used for flanking can differ.
-        if (otherUnitController.unitType.CompareTo("catapult") == 0 || unitType.CompareTo("ram") == 0 || unitType.CompareTo("ballista") == 0)
+        // The yaw offset is the target's, as its spine is turned, so a target that faces its
+        // attacker reads the same yaw.
+        if (otherUnitController.unitType.CompareTo("catapult") == 0 || otherUnitController.unitType.CompareTo("ram") == 0 || otherUnitController.unitType.CompareTo("ballista") == 0)
         {
             tempRotation.eulerAngles = new Vector3(0, tempRotation.eulerAngles.y + 180, 0);
         }
-        else if (unitType.CompareTo("archer") == 0)
+        else if (otherUnitController.unitType.CompareTo("archer") == 0)
         {
             tempRotation.eulerAngles = new Vector3(0, tempRotation.eulerAngles.y + 150, -90);
         }
@@ -501,7 +501,7 @@ public class UnitAttack: NetworkBehaviour
 
         // Flanking needs the attack yaw to differ from the target's spine yaw by more than 1.5
         // times the turn threshold, and only on the first hit of an engagement.
-        if (Mathf.Abs(tempRotation.eulerAngles.y - otherUnitController.spineRotationPrev.eulerAngles.y) > attackRotationThreshold * 1.5f && unitController.firstAttack)
+        if (Mathf.Abs(Mathf.DeltaAngle(tempRotation.eulerAngles.y, otherUnitController.spineRotationPrev.eulerAngles.y)) > attackRotationThreshold * 1.5f && unitController.firstAttack)
         {
             attackDamageBase = attackDamageBase - attackDamage + (attackDamage * flankingMultiplier);
             if(unitController.isOnlineMatch)

@@ -352,11 +352,12 @@ public partial class UnitController : NetworkBehaviour
 	private void CmdSyncEverything(bool _moving, float _movementSpeed, float _attackWait, float _attackRadius, float _attackDamage, float _rotSpeed)
 	{
 		moving = _moving;
-		unitMovement.movementSpeed = _movementSpeed;
-		unitAttack.attackWait = _attackWait;
-		unitAttack.attackRadius = _attackRadius;
-		unitAttack.attackDamage = _attackDamage;
-		rotSpeed = _rotSpeed;
+		// The server spawned the unit with its stats: a client's may be worse, never better.
+		unitMovement.movementSpeed = Mathf.Min(_movementSpeed, unitMovement.movementSpeed);
+		unitAttack.attackWait = Mathf.Max(_attackWait, unitAttack.attackWait);
+		unitAttack.attackRadius = Mathf.Min(_attackRadius, unitAttack.attackRadius);
+		unitAttack.attackDamage = Mathf.Min(_attackDamage, unitAttack.attackDamage);
+		rotSpeed = Mathf.Min(_rotSpeed, rotSpeed);
 	}
 
 	// these functions are called in fixed time so that it the same in all computers and throughout the game

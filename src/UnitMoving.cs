@@ -284,8 +284,8 @@ public class UnitMoving : NetworkBehaviour
         else
         {
             movementSpeed = movementSpeed * 0.7f;
-            Invoke("ReturnMovementSpeedToNormal", 2f);
         }
+        Invoke("ReturnMovementSpeedToNormal", 2f);
         anim.speed = 0.7f;
     }
 
@@ -405,7 +405,10 @@ public class UnitMoving : NetworkBehaviour
             walkOnToMap = false;
         }
         int g;
-        AddLinePoint(pointCurrent);
+        if (localCountDrag < arrayPathMarker.Length)
+        {
+            AddLinePoint(pointCurrent);
+        }
         if (!walkOnToMap)
         {
             Collider[] hitColliders = Physics.OverlapSphere(pointCurrent, touchRadius);
@@ -413,7 +416,10 @@ public class UnitMoving : NetworkBehaviour
             {
                 if (hitColliders[g].CompareTag("Unit"))
                 {
-                    lastNodeLineRend = arrayPathMarker[localCountDrag-1].GetComponent<LineRenderer>();
+                    if (localCountDrag > 0)
+                    {
+                        lastNodeLineRend = arrayPathMarker[localCountDrag-1].GetComponent<LineRenderer>();
+                    }
                     if (isNotOnlineMatchOrHasAuthority())
                     {
 					    localUnitFollowing = hitColliders[g].gameObject;

@@ -357,6 +357,11 @@ namespace UnityEngine
             invokes.RemoveAll(i => ReferenceEquals(i.target, target) && (method == null || i.method == method));
         }
 
+        internal static bool IsInvoking(MonoBehaviour target, string method)
+        {
+            return invokes.Exists(i => ReferenceEquals(i.target, target) && i.method == method);
+        }
+
         static void RunInvokes()
         {
             List<PendingInvoke> due = invokes.FindAll(i => i.due <= now + 1e-5);

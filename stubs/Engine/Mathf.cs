@@ -20,6 +20,21 @@ namespace UnityEngine
         public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
 
+        // The shortest signed difference from current to target, in degrees (-180..180].
+        public static float DeltaAngle(float current, float target)
+        {
+            float delta = (target - current) % 360f;
+            if (delta > 180f)
+            {
+                delta -= 360f;
+            }
+            else if (delta <= -180f)
+            {
+                delta += 360f;
+            }
+            return delta;
+        }
+
         public static float Clamp(float value, float min, float max)
         {
             return value < min ? min : (value > max ? max : value);

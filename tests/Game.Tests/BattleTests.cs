@@ -207,6 +207,8 @@ public class BattleTests
         }
         Assert.Equal(7, player.Count);
         Assert.Equal(7, bot.Count);
+        // Each bot unit has its own roll of stats.
+        Assert.Equal(7, bot.Select(u => u.unitType + u.GetComponent<UnitHealth>().maxHealth + u.GetComponent<UnitAttack>().attackDamage).Distinct().Count());
         GameFixture.NoScriptErrors();
     }
 
@@ -258,7 +260,6 @@ public class BattleTests
         Assert.Contains(TranslationText.LightArmour() + " +50%", seen[p[1]]);
         Assert.Contains(TranslationText.Ranged() + " +50%", seen[b[1]]);
         Assert.Contains(TranslationText.Charging() + " +60%", seen[p[3]]);
-        Assert.Contains(seen.Values, texts => texts.Contains(TranslationText.Flanking() + " +25%"));
         Assert.Contains(seen[p[0]], text => text.StartsWith("+"));
         // The mage's splash hurts both bots it stands by, and slows them.
         Assert.Contains(TranslationText.Slowed(), seen[b[2]].Concat(seen[b[4]]));
@@ -295,6 +296,54 @@ public class BattleTests
         GameFixture.Run(3);
         Assert.Equal(TranslationText.Victory(), GameFixture.TextOf(End + "VictoryText"));
         Assert.Equal(TranslationText.TheEnemyIsSlainRejoice(), GameFixture.TextOf(End + "WinTypeText"));
+        GameFixture.NoScriptErrors();
+    }
+
+    [Fact]
+    public void AUnitStrikesOnceTurnedEvenAcrossNorthAndFlanksATargetThatFacesAnotherWay()
+    {
+        EnterBattle(1500, new[] { "swordsman", "swordsman", "swordsman" }, new[] { "ram", "swordsman" });
+        List<UnitController> p = Units(false);
+        List<UnitController> b = Units(true);
+        for (int i = 2; i < b.Count; i++)
+        {
+            Place(b[i], b[i].transform.position.x < 0 ? -7 : 7, 4);
+        }
+        // A ram faced by one swordsman and struck on its side by another: only that one flanks.
+        // A target to the east: the spine turns to north.
+        Place(p[0], -2, -0.4f);
+        Place(b[0], -2, 0.4f);
+        Place(p[2], -1.4f, 0.4f);
+        Place(p[1], 2, -2);
+        Place(b[1], 2.6f, -2);
+        Dictionary<UnitController, List<string>> seen = Watch(6);
+        Assert.DoesNotContain(TranslationText.Flanking() + " +25%", seen[p[0]]);
+        Assert.Contains(TranslationText.Flanking() + " +25%", seen[p[2]]);
+        Assert.True(b[1].GetComponent<UnitHealth>().currentHealth < b[1].GetComponent<UnitHealth>().maxHealth);
+        GameFixture.NoScriptErrors();
+    }
+
+    [Fact]
+    public void ADragEndsWellPastItsLastMarkerOrOnAUnitByAHouse()
+    {
+        EnterBattle(0, null);
+        List<UnitController> b = Units(true);
+        UnitMoving moving = Place(Units(false)[0], 0, -2).GetComponent<UnitMoving>();
+        // A zigzag of more points than there are markers, then the finger lifts.
+        moving.OnTouchBegin(new Vector3(0, 0, -2));
+        for (int i = 0; i < 260; i++)
+        {
+            moving.OnTouchMove(new Vector3(0.3f * (i % 2), 0, -1.5f));
+        }
+        moving.OnTouchEnd(new Vector3(0.3f, 0, -1.5f));
+        Assert.Equal(250, moving.arrayPathMarker.Count(m => m != null));
+
+        // A drag that ends at once by a house, on the enemy next to it: no marker, the unit follows it.
+        Place(b[0], -3.2f, 1.2f);
+        moving.OnTouchBegin(moving.transform.position);
+        moving.OnTouchEnd(new Vector3(-3.35f, 0, 1.2f));
+        Assert.Same(b[0].gameObject, moving.localUnitFollowing);
+        GameFixture.Run(0.1f);
         GameFixture.NoScriptErrors();
     }
 
