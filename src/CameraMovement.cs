@@ -105,7 +105,9 @@ public class CameraMovement : MonoBehaviour
                         }
                     }
 
-                    // Runs even for a short swipe, so the camera eases back to the start screen.
+                    // Runs even for a short swipe, so the camera eases back to the start screen; a
+                    // snap still running is replaced.
+                    CancelInvoke("MoveDiscrete");
                     MoveDiscrete();
                 }
             }

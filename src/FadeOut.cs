@@ -11,7 +11,7 @@ public class FadeOut : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // This only lowers the cached copy. The material itself is never written back.
         foreground.a -= .01f;
+        GetComponent<MeshRenderer>().material.color = foreground;
 	}
 }

@@ -5,10 +5,7 @@ public class LightController : MonoBehaviour {
     public Light light0;
     public Light light1;
 
-    /// <summary>
-    /// Static: shared by every instance and never reset by Start.
-    /// </summary>
-    private static float t = 0;
+    private float t = 0;
     private bool maxIntensity;
 
     void Start()

@@ -38,6 +38,7 @@ public class PurchaseWithGems : MonoBehaviour {
         {
             confirmText.text = (TranslationText.TapToConfirm());
             confirmation = true;
+            CancelInvoke("ResetConfirmText");
             Invoke("ResetConfirmText", 10f);
         }
         else

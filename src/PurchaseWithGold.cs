@@ -44,6 +44,7 @@ public class PurchaseWithGold : MonoBehaviour {
         {
             confirmText.text = (TranslationText.TapToConfirm());
             confirmation = true;
+            CancelInvoke("ResetConfirmText");
             Invoke("ResetConfirmText", 10f);
         }
         else

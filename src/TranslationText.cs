@@ -329,7 +329,7 @@ public class TranslationText : MonoBehaviour
     /// Method and array names stand as they are. Callers refer to this accessor by the name
     /// Shakespeare, so renaming it means updating every call site.
     /// </summary>
-    static string[] ShakespeareTranslations = { "Shakespeare", "斯皮尔曼", "الرامح", "nizəçi", "বল্লমধারী", "Spearman", "Lancier", "Spearman", "भाला धारण करनेवाला सिपाही", "Spearman", "Spearman", "スピアマン", "창병", "Spearman", "Spearman", "نیزه دار", "Włócznik", "Lanceiro", "Spearman", "копьеносец", "Lancero", "Spearman", "พลหอก", "mızrakçı", "Spearman", "binh sỉ vỏ trang bằng giáo" };
+    static string[] ShakespeareTranslations = { "Spearman", "斯皮尔曼", "الرامح", "nizəçi", "বল্লমধারী", "Spearman", "Lancier", "Spearman", "भाला धारण करनेवाला सिपाही", "Spearman", "Spearman", "スピアマン", "창병", "Spearman", "Spearman", "نیزه دار", "Włócznik", "Lanceiro", "Spearman", "копьеносец", "Lancero", "Spearman", "พลหอก", "mızrakçı", "Spearman", "binh sỉ vỏ trang bằng giáo" };
     public static string Shakespeare()
     {
         return ShakespeareTranslations[Manager.instance.getLanguageIndex()];

@@ -97,10 +97,12 @@ public partial class UnitDisplayController : MonoBehaviour {
 			{
 				confirmUpgrade = true;
 				confirmUpgradeText.text = TranslationText.TapToConfirm();
+				CancelInvoke("ResetConfirmations");
 				Invoke("ResetConfirmations", 10);
 			}
 			else
 			{
+				confirmUpgrade = false;
 				Manager.instance.subtractGold(upgradeCost);
 				Manager.instance.addValueGameUnit(unitPosition, "level", 1);
 				print(Manager.instance.getGameUnits()[unitPosition].level);

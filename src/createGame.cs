@@ -345,8 +345,7 @@ public partial class createGame : NetworkLobbyManager
 
             if (menuCam != null)
             {
-                // rotation.y and rotation.z are quaternion components, not angles.
-                menuCam.transform.rotation = Quaternion.Euler(Mathf.Lerp(30, 75, h * 1.2f), menuCam.transform.rotation.y, menuCam.transform.rotation.z);
+                menuCam.transform.rotation = Quaternion.Euler(Mathf.Lerp(30, 75, h * 1.2f), menuCam.transform.eulerAngles.y, menuCam.transform.eulerAngles.z);
                 menuCam.transform.position = new Vector3(menuCam.transform.position.x, menuCam.transform.position.y, Mathf.Lerp(-11.86f, 3, h));
                 // Zooms only ever move toward 4.55. A larger starting size is left alone.
                 if (startingMenuOthoSize < 4.55f)

@@ -186,6 +186,12 @@ public class MenuTests
         GameFixture.Tap(Attributes + "/Upgrade");
         Assert.Equal(1, Manager.instance.getGameUnits()[0].level);
         Assert.Equal(100, Manager.instance.getGold());
+        // The next level asks to be confirmed again.
+        Manager.instance.addGold(1000);
+        GameFixture.Tap(Attributes + "/Upgrade");
+        Assert.Equal(TranslationText.TapToConfirm(), GameFixture.TextOf(Attributes + "/Upgrade/Text"));
+        Assert.Equal(1, Manager.instance.getGameUnits()[0].level);
+        Manager.instance.subtractGold(1000);
         GameFixture.Tap(Attributes + "/Upgrade");
         Assert.Equal(TranslationText.NotEnoughGold(), GameFixture.TextOf(Attributes + "/Upgrade/Text"));
 
@@ -225,6 +231,11 @@ public class MenuTests
         ReturnToMenu();
         Assert.False(Shown("Canvas/NewUnitNotification/BlackBanner"));
         Assert.False(Shown("Canvas/NewSpotNotification/Message"));
+
+        // At 1000 the spearman comes.
+        Manager.instance.addScore(500);
+        ReturnToMenu();
+        Assert.Equal("Spearman", GameFixture.TextOf("Canvas/NewUnitNotification/UnitType"));
         GameFixture.NoScriptErrors();
     }
 
