@@ -53,7 +53,7 @@ public partial class PlayerEndGameController : NetworkBehaviour
 	/// Next reward audio source for the gold ticks; starts at 2 so sources 0 and 1, used for the
 	/// chest and score sounds, are not the first ones hit.
 	/// </summary>
-	private int count = 2;
+	private int nextRewardSource = 2;
 
 	private bool isChestSpace;
 
@@ -62,16 +62,16 @@ public partial class PlayerEndGameController : NetworkBehaviour
 	public Text returnButtonText;
 
 	private float maxAlpha;
-	private float t;
-	private float f;
-	private float g;
-	private float h;
-	private float i;
-	private float j;
-	private float k;
-	private float l;
-	private float m;
-	private Image fm;
+	private float fadeInProgress;
+	private float flagFadeProgress;
+	private float frontFlagFadeProgress;
+	private float chestTextFadeProgress;
+	private float scoreFadeProgress;
+	private float chestGrowProgress;
+	private float goldFadeProgress;
+	private float cancelFadeProgress;
+	private float returnButtonFadeProgress;
+	private Image chestFlagImage;
 
 	// Use this for initialization
 	void Start ()
@@ -92,15 +92,15 @@ public partial class PlayerEndGameController : NetworkBehaviour
 		displayScore = Manager.instance.getScore();
 		scoreChange = 0;
 		gold = 0;
-		t = 0.0f;
-		f = 0.0f;
-		g = 0.0f;
-		h = 0.0f;
-		i = 0.0f;
-		j = 0.0f;
-		k = 0.0f;
-		l = 0.0f;
-		m = 0.0f;
+		fadeInProgress = 0.0f;
+		flagFadeProgress = 0.0f;
+		frontFlagFadeProgress = 0.0f;
+		chestTextFadeProgress = 0.0f;
+		scoreFadeProgress = 0.0f;
+		chestGrowProgress = 0.0f;
+		goldFadeProgress = 0.0f;
+		cancelFadeProgress = 0.0f;
+		returnButtonFadeProgress = 0.0f;
 	}
 
 	//used so remote players are informed of winner.
@@ -133,8 +133,8 @@ public partial class PlayerEndGameController : NetworkBehaviour
 
 		//chests
 		chestFrontFlag.color = new Color(chestFrontFlag.color.r, chestFrontFlag.color.g, chestFrontFlag.color.b, 1);
-		fm = chestFlag.GetComponent<Image>();
-		fm.color = new Color(fm.color.r, fm.color.g, fm.color.b, 1);
+		chestFlagImage = chestFlag.GetComponent<Image>();
+		chestFlagImage.color = new Color(chestFlagImage.color.r, chestFlagImage.color.g, chestFlagImage.color.b, 1);
 		if (!isChestSpace)
 		{
 			cancelImage.enabled = true;
@@ -411,36 +411,36 @@ public partial class PlayerEndGameController : NetworkBehaviour
 			UnityEngine.Random.InitState(System.DateTime.UtcNow.Millisecond);
 			// Roll 1..1000: 750 wooden, 210 golden, 16 velvet, 16 eye, 6 lords, the last 2 bright.
 			// Lords needs score 500 and bright 1000, else they fall back to wooden.
-			int num = UnityEngine.Random.Range(1, 1001);
-			if (num <= 750)
+			int chestRoll = UnityEngine.Random.Range(1, 1001);
+			if (chestRoll <= 750)
 			{
 				chestType = "wooden";
 				chestText.text = TranslationText.WoodenChest();
 				chestGrowAmount = 1.3f;
 				chestGrowSpeed = 0.05f;
 			}
-			else if (num <= 750 + 210)
+			else if (chestRoll <= 750 + 210)
 			{
 				chestType = "golden";
 				chestText.text = TranslationText.GoldenChest();
 				chestGrowAmount = 1.5f;
 				chestGrowSpeed = 0.02f;
 			}
-			else if (num <= 750 + 210 + 16)
+			else if (chestRoll <= 750 + 210 + 16)
 			{
 				chestType = "velvet";
 				chestText.text = TranslationText.VelvetChest();
 				chestGrowAmount = 1.6f;
 				chestGrowSpeed = 0.01f;
 			}
-			else if (num <= 750 + 210 + 16 + 16)
+			else if (chestRoll <= 750 + 210 + 16 + 16)
 			{
 				chestType = "eye";
 				chestText.text = TranslationText.EyeChest();
 				chestGrowAmount = 1.6f;
 				chestGrowSpeed = 0.002f;
 			}
-			else if (num <= 750 + 210 + 16 + 16 + 6)
+			else if (chestRoll <= 750 + 210 + 16 + 16 + 6)
 			{
 				if (Manager.instance.getScore() < 500)
 				{
@@ -513,10 +513,10 @@ public partial class PlayerEndGameController : NetworkBehaviour
 
 		chestFlag.SetActive(true);
 		chestFrontFlag.gameObject.SetActive(true);
-		fm = chestFlag.GetComponent<Image>();
-		fm.color = new Color(fm.color.r, fm.color.g, fm.color.b, 0);
+		chestFlagImage = chestFlag.GetComponent<Image>();
+		chestFlagImage.color = new Color(chestFlagImage.color.r, chestFlagImage.color.g, chestFlagImage.color.b, 0);
 		chestFrontFlag.color = new Color(chestFrontFlag.color.r, chestFrontFlag.color.g, chestFrontFlag.color.b, 0);
-		cancelImage.color = new Color(cancelImage.color.r, cancelImage.color.g, cancelImage.color.b, Mathf.Lerp(0, 1, j));
+		cancelImage.color = new Color(cancelImage.color.r, cancelImage.color.g, cancelImage.color.b, Mathf.Lerp(0, 1, chestGrowProgress));
 		chestText.color = new Color(chestText.color.r, chestText.color.g, chestText.color.b, 0);
 	}
 
@@ -649,9 +649,9 @@ public partial class PlayerEndGameController : NetworkBehaviour
 			// Silences source 0 because it also plays gold ticks, before source 1 takes the score
 			// sound.
 			rewardAudioSource[0].Stop();
-			scoreText.color = new Color(scoreText.color.r, scoreText.color.g, scoreText.color.b, Mathf.Lerp(0, 1, i));
-			scoreIcon.GetComponent<SpriteRenderer>().color = new Color(scoreIcon.GetComponent<SpriteRenderer>().color.r, scoreIcon.GetComponent<SpriteRenderer>().color.g, scoreIcon.GetComponent<SpriteRenderer>().color.b, Mathf.Lerp(0, 1, i));
-			i = i + 0.8f * Time.deltaTime;
+			scoreText.color = new Color(scoreText.color.r, scoreText.color.g, scoreText.color.b, Mathf.Lerp(0, 1, scoreFadeProgress));
+			scoreIcon.GetComponent<SpriteRenderer>().color = new Color(scoreIcon.GetComponent<SpriteRenderer>().color.r, scoreIcon.GetComponent<SpriteRenderer>().color.g, scoreIcon.GetComponent<SpriteRenderer>().color.b, Mathf.Lerp(0, 1, scoreFadeProgress));
+			scoreFadeProgress = scoreFadeProgress + 0.8f * Time.deltaTime;
 			Invoke("DisplayScoreText", Time.deltaTime);
 		}
 		else
@@ -695,9 +695,9 @@ public partial class PlayerEndGameController : NetworkBehaviour
 	{
 		if (goldText.color.a < 1)
 		{
-			goldText.color = new Color(goldText.color.r, goldText.color.g, goldText.color.b, Mathf.Lerp(0, 1, k));
-			goldIcon.color = new Color(goldIcon.color.r, goldIcon.color.g, goldIcon.color.b, Mathf.Lerp(0, 1, k));
-			k = k + 0.8f * Time.deltaTime;
+			goldText.color = new Color(goldText.color.r, goldText.color.g, goldText.color.b, Mathf.Lerp(0, 1, goldFadeProgress));
+			goldIcon.color = new Color(goldIcon.color.r, goldIcon.color.g, goldIcon.color.b, Mathf.Lerp(0, 1, goldFadeProgress));
+			goldFadeProgress = goldFadeProgress + 0.8f * Time.deltaTime;
 			Invoke("DisplayGoldText", Time.deltaTime);
 		}
 		else
@@ -722,12 +722,12 @@ public partial class PlayerEndGameController : NetworkBehaviour
 			goldText.text = displayGold.ToString();
 			
 			// Rotating sources lets each tick start without cutting off the one before.
-			rewardAudioSource[count].Play();
+			rewardAudioSource[nextRewardSource].Play();
 
-			++count;
-			if (count >= rewardAudioSource.Length)
+			++nextRewardSource;
+			if (nextRewardSource >= rewardAudioSource.Length)
 			{
-				count = 0;
+				nextRewardSource = 0;
 			}
 			Invoke("IncreaseGoldText", 0.1f);
 		}
@@ -739,12 +739,12 @@ public partial class PlayerEndGameController : NetworkBehaviour
 
 	private void FadeInFlag()
 	{
-		if (fm.color.a < 1)
+		if (chestFlagImage.color.a < 1)
 		{
-			fm.color = new Color(fm.color.r, fm.color.g, fm.color.b, Mathf.Lerp(0, 1, f));
-			scoreFlag.GetComponent<Image>().color = new Color(scoreFlag.GetComponent<Image>().color.r, scoreFlag.GetComponent<Image>().color.g, scoreFlag.GetComponent<Image>().color.b, Mathf.Lerp(0, 1, f));
-			goldFlag.GetComponent<Image>().color = new Color(goldFlag.GetComponent<Image>().color.r, goldFlag.GetComponent<Image>().color.g, goldFlag.GetComponent<Image>().color.b, Mathf.Lerp(0, 1, f));
-			f = f + 0.9f * Time.deltaTime;
+			chestFlagImage.color = new Color(chestFlagImage.color.r, chestFlagImage.color.g, chestFlagImage.color.b, Mathf.Lerp(0, 1, flagFadeProgress));
+			scoreFlag.GetComponent<Image>().color = new Color(scoreFlag.GetComponent<Image>().color.r, scoreFlag.GetComponent<Image>().color.g, scoreFlag.GetComponent<Image>().color.b, Mathf.Lerp(0, 1, flagFadeProgress));
+			goldFlag.GetComponent<Image>().color = new Color(goldFlag.GetComponent<Image>().color.r, goldFlag.GetComponent<Image>().color.g, goldFlag.GetComponent<Image>().color.b, Mathf.Lerp(0, 1, flagFadeProgress));
+			flagFadeProgress = flagFadeProgress + 0.9f * Time.deltaTime;
 			Invoke("FadeInFlag", Time.deltaTime);
 		}
 		else
@@ -757,14 +757,14 @@ public partial class PlayerEndGameController : NetworkBehaviour
 	{
 		if (chestFrontFlag.color.a < 1)
 		{
-			chestFrontFlag.color = new Color(chestFrontFlag.color.r, chestFrontFlag.color.g, chestFrontFlag.color.b, Mathf.Lerp(0, 1, g));
-			g = g + 0.9f * Time.deltaTime;
+			chestFrontFlag.color = new Color(chestFrontFlag.color.r, chestFrontFlag.color.g, chestFrontFlag.color.b, Mathf.Lerp(0, 1, frontFlagFadeProgress));
+			frontFlagFadeProgress = frontFlagFadeProgress + 0.9f * Time.deltaTime;
 			Invoke("FadeInFrontFlag", Time.deltaTime);
 		}
 		else
 		{
 			// Resets the shared progress so FadeOutFrontFlag starts its fade from full opacity.
-			g = 0;
+			frontFlagFadeProgress = 0;
 			if (!isChestSpace)
 			{
 				cancelImage.enabled = true;
@@ -806,8 +806,8 @@ public partial class PlayerEndGameController : NetworkBehaviour
 		{
 			// Progress is scaled by 0.59, so the fade reaches its cap more slowly than the 0.4
 			// rate alone suggests.
-			cancelImage.color = new Color(cancelImage.color.r, cancelImage.color.g, cancelImage.color.b, Mathf.Lerp(0, 0.59f, l * 0.59f));
-			l = l + 0.4f * Time.deltaTime;
+			cancelImage.color = new Color(cancelImage.color.r, cancelImage.color.g, cancelImage.color.b, Mathf.Lerp(0, 0.59f, cancelFadeProgress * 0.59f));
+			cancelFadeProgress = cancelFadeProgress + 0.4f * Time.deltaTime;
 			Invoke("FadeInCancelImage", Time.deltaTime);
 		}
 	}
@@ -823,8 +823,8 @@ public partial class PlayerEndGameController : NetworkBehaviour
 
 		if (chestText.color.a < 1)
 		{
-			chestText.color = new Color(chestText.color.r, chestText.color.g, chestText.color.b, Mathf.Lerp(0, 1, h));
-			h = h + 0.8f * Time.deltaTime;
+			chestText.color = new Color(chestText.color.r, chestText.color.g, chestText.color.b, Mathf.Lerp(0, 1, chestTextFadeProgress));
+			chestTextFadeProgress = chestTextFadeProgress + 0.8f * Time.deltaTime;
 			Invoke("FadeInChestText", Time.deltaTime);
 		}
 	}
@@ -833,23 +833,23 @@ public partial class PlayerEndGameController : NetworkBehaviour
 	{
 		if (chestFrontFlag.color.a > 0)
 		{
-			chestFrontFlag.color = new Color(chestFrontFlag.color.r, chestFrontFlag.color.g, chestFrontFlag.color.b, Mathf.Lerp(1, 0, g));
-			g = g + 0.8f * Time.deltaTime;
+			chestFrontFlag.color = new Color(chestFrontFlag.color.r, chestFrontFlag.color.g, chestFrontFlag.color.b, Mathf.Lerp(1, 0, frontFlagFadeProgress));
+			frontFlagFadeProgress = frontFlagFadeProgress + 0.8f * Time.deltaTime;
 			Invoke("FadeOutFrontFlag", Time.deltaTime);
 		}
 	}
 
 	private void GrowChest()
 	{	
-		// Lerping from the current scale by a growing j slows down near the target, so the 99%
-		// check below is what ends the animation.
+		// Lerping from the current scale by a growing chestGrowProgress slows down near the target, so
+		// the 99% check below is what ends the animation.
 		if (parentChest.transform.localScale.x < originalParentChestScale.x * chestGrowAmount)
 		{
 			parentChest.transform.localScale = new Vector3(
-					Mathf.Lerp(parentChest.transform.localScale.x, originalParentChestScale.x * chestGrowAmount, j),
-					Mathf.Lerp(parentChest.transform.localScale.y, originalParentChestScale.y * chestGrowAmount, j),
-					Mathf.Lerp(parentChest.transform.localScale.z, originalParentChestScale.z * chestGrowAmount, j));
-			j = j + chestGrowSpeed * Time.deltaTime;
+					Mathf.Lerp(parentChest.transform.localScale.x, originalParentChestScale.x * chestGrowAmount, chestGrowProgress),
+					Mathf.Lerp(parentChest.transform.localScale.y, originalParentChestScale.y * chestGrowAmount, chestGrowProgress),
+					Mathf.Lerp(parentChest.transform.localScale.z, originalParentChestScale.z * chestGrowAmount, chestGrowProgress));
+			chestGrowProgress = chestGrowProgress + chestGrowSpeed * Time.deltaTime;
 			Invoke("GrowChest", Time.deltaTime);
 		}
 
@@ -866,9 +866,9 @@ public partial class PlayerEndGameController : NetworkBehaviour
 	{
 		if (returnButtonImage.color.a < 1)
 		{
-			returnButtonImage.color = new Color(returnButtonImage.color.r, returnButtonImage.color.g, returnButtonImage.color.b, Mathf.Lerp(0, 1, m));
-			returnButtonText.color = new Color(returnButtonText.color.r, returnButtonText.color.g, returnButtonText.color.b, Mathf.Lerp(0, 1, m));
-			m = m + 0.6f * Time.deltaTime;
+			returnButtonImage.color = new Color(returnButtonImage.color.r, returnButtonImage.color.g, returnButtonImage.color.b, Mathf.Lerp(0, 1, returnButtonFadeProgress));
+			returnButtonText.color = new Color(returnButtonText.color.r, returnButtonText.color.g, returnButtonText.color.b, Mathf.Lerp(0, 1, returnButtonFadeProgress));
+			returnButtonFadeProgress = returnButtonFadeProgress + 0.6f * Time.deltaTime;
 			Invoke("FadeInReturnButton", Time.deltaTime);
 		}
 		else
@@ -883,13 +883,13 @@ public partial class PlayerEndGameController : NetworkBehaviour
 	{
 		if (victoryText.color.a < maxAlpha)
 		{
-			// The lerp factor is t times the target alpha, so each element reaches its own cap;
-			// the loop ends when the title reaches maxAlpha.
-			victoryText.color = new Color(victoryText.color.r, victoryText.color.g, victoryText.color.b, Mathf.Lerp(0, maxAlpha, t * maxAlpha));
-			winTypeText.color = new Color(winTypeText.color.r, winTypeText.color.g, winTypeText.color.b, Mathf.Lerp(0, 0.95f, t * 0.95f));
-			blackBanner.color = new Color(blackBanner.color.r, blackBanner.color.g, blackBanner.color.b, Mathf.Lerp(0, 0.56f, t * 0.56f));
-			capturedFlag.color = new Color(capturedFlag.color.r, capturedFlag.color.g, capturedFlag.color.b, Mathf.Lerp(0, 1, t));
-			t = t + 0.8f * Time.deltaTime;
+			// The lerp factor is fadeInProgress times the target alpha, so each element reaches its
+			// own cap; the loop ends when the title reaches maxAlpha.
+			victoryText.color = new Color(victoryText.color.r, victoryText.color.g, victoryText.color.b, Mathf.Lerp(0, maxAlpha, fadeInProgress * maxAlpha));
+			winTypeText.color = new Color(winTypeText.color.r, winTypeText.color.g, winTypeText.color.b, Mathf.Lerp(0, 0.95f, fadeInProgress * 0.95f));
+			blackBanner.color = new Color(blackBanner.color.r, blackBanner.color.g, blackBanner.color.b, Mathf.Lerp(0, 0.56f, fadeInProgress * 0.56f));
+			capturedFlag.color = new Color(capturedFlag.color.r, capturedFlag.color.g, capturedFlag.color.b, Mathf.Lerp(0, 1, fadeInProgress));
+			fadeInProgress = fadeInProgress + 0.8f * Time.deltaTime;
 			Invoke("FadeIn", Time.deltaTime);
 		}
 		else
@@ -913,11 +913,11 @@ public partial class PlayerEndGameController : NetworkBehaviour
 	{
 		UnitController[] units = FindObjectsOfType<UnitController>();
 
-		foreach (UnitController unit_loop in units)
+		foreach (UnitController unit in units)
 		{
 			// Units are destroyed by hand before the scene change, since they may not be removed
 			// with the scene.
-			Destroy(unit_loop.gameObject);
+			Destroy(unit.gameObject);
 			print("Destroyed a yunit");
 		}
 
