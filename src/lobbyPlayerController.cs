@@ -34,9 +34,7 @@ public class lobbyPlayerController : NetworkLobbyPlayer {
 
     public override bool OnSerialize(NetworkWriter writer, bool forceAll)
     {
-        bool something = false;
-        bool something2 = base.OnSerialize(writer, forceAll);
-        return something || something2;
+        return base.OnSerialize(writer, forceAll);
     }
 
     public override void OnDeserialize(NetworkReader reader, bool initialState)

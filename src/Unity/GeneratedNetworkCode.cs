@@ -28,15 +28,15 @@ namespace Unity
         {
             // The count is a ushort, so at most 65535 units are read. A zero count returns an
             // empty array, never null.
-            ushort num = reader.ReadUInt16 ();
-            if (num == 0) {
+            ushort count = reader.ReadUInt16 ();
+            if (count == 0) {
                 return new Unit[0];
             }
-            Unit[] array = new Unit[num];
-            for (int i = 0; i < (int)num; i++) {
-                array [i] = _ReadUnit_None (reader);
+            Unit[] units = new Unit[count];
+            for (int i = 0; i < count; i++) {
+                units [i] = _ReadUnit_None (reader);
             }
-            return array;
+            return units;
         }
 
         /// <summary>
@@ -65,10 +65,10 @@ namespace Unity
             }
             // Lengths above 65535 wrap when cast to ushort.
             writer.Write ((ushort)value.Length);
-            ushort num = 0;
-            while ((int)num < value.Length) {
-                _WriteUnit_None (writer, value [(int)num]);
-                num += 1;
+            ushort index = 0;
+            while (index < value.Length) {
+                _WriteUnit_None (writer, value [index]);
+                index += 1;
             }
         }
     }
