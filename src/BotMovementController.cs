@@ -79,7 +79,7 @@ public class BotMovementController : MonoBehaviour {
         // Picks a new random destination only when idle. Index 20, the fixed point, is included.
         if (!unitController.localMoving && !unitController.attacking && !unitController.isCarryingFlag)
         {
-            unitMoving.OnTouchMove(destArray[UnityEngine.Random.Range(0, 21)]);
+            unitMoving.OnTouchMove(destArray[UnityEngine.Random.Range(0, destArray.Length)]);
         }
         else if (unitController.isCarryingFlag)
         {
@@ -131,8 +131,8 @@ public class BotMovementController : MonoBehaviour {
         if (!unitController.localMoving && !unitController.attacking && !IsInvoking("DelayStrategyFollowLowestHealthUnit"))
         {
             UnityEngine.Random.InitState(System.DateTime.UtcNow.Millisecond);
-            int num = UnityEngine.Random.Range(0, 11);
-            Invoke("DelayStrategyFollowLowestHealthUnit", num);
+            int delaySeconds = UnityEngine.Random.Range(0, 11);
+            Invoke("DelayStrategyFollowLowestHealthUnit", delaySeconds);
         }
     }
 

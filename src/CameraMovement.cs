@@ -10,7 +10,6 @@ public class CameraMovement : MonoBehaviour
     private Vector3 touchPoint;
     private Vector3 initialPoint;
     private Camera cam;
-    private float startingx;
     public float target;
     private float vel;
     public float smoothTime = 0.1f;

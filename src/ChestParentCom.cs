@@ -72,10 +72,10 @@ public class ChestParentCom : MonoBehaviour
 	/// </summary>
 	public void setIsChestUnlocking(bool _isChestUnlocking){
 		isChestUnlocking = _isChestUnlocking;
-        ChestDisplayController[] cDC = GetComponentsInChildren<ChestDisplayController>();
-        for (int i = 0; i < cDC.Length; i++)
+        ChestDisplayController[] chestDisplays = GetComponentsInChildren<ChestDisplayController>();
+        for (int i = 0; i < chestDisplays.Length; i++)
         {
-            cDC[i].OnOtherUnlockingChange();
+            chestDisplays[i].OnOtherUnlockingChange();
         }
 	}
 

@@ -32,14 +32,14 @@ public class FlagController : NetworkBehaviour {
     public bool isOnlineMatch;
 
     bool inPos;
-    bool startMoveB;
+    bool moveStarted;
 	void Start () {
         // Y is forced to 0 so the flag settles on the ground.
         initialPos = new Vector3(transform.position.x, 0, transform.position.z);
         initialRot = transform.rotation;
         t = 0;
         inPos = false;
-        startMoveB = false;
+        moveStarted = false;
         // The flag waits 2 seconds before sliding into place.
         Invoke("StartMove", 2);
 	
@@ -48,7 +48,7 @@ public class FlagController : NetworkBehaviour {
 
     void StartMove()
     {
-        startMoveB = true;
+        moveStarted = true;
     }
 
     public bool carriedSwitch = true;
@@ -57,7 +57,7 @@ public class FlagController : NetworkBehaviour {
 
         if (!inPos)
         {
-            if (startMoveB)
+            if (moveStarted)
             {
                 transform.position = Vector3.Slerp(transform.position, initialPos, t);
                 // t goes from 0 to 1 in 5 seconds.

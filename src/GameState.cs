@@ -44,7 +44,7 @@ public class GameState : NetworkBehaviour {
 
         else if (instance != this)
 
-            //Then destroy this. This enforces our singleton pattern, meaning there can only ever be one instance of a GameManager.
+            //Then destroy this. This enforces our singleton pattern, meaning there can only ever be one instance of a GameState.
             Destroy(gameObject);
 
         localPlayerUnitsAlive = 0;

@@ -84,8 +84,8 @@ public class PurchaseSpecialController : MonoBehaviour {
                     // example, score 2500 gives 2.5, which rounds up to 3, so the range is 6 and
                     // indices 0–5 (swordsman to catapult) are possible. Score 0 gives range 0, and
                     // Range(0, 0) returns 0.
-                    float numOfThirteens = (Manager.instance.getScore() / 1000f);
-                    int range = Mathf.CeilToInt(numOfThirteens) * 2;
+                    float scoreInThousands = (Manager.instance.getScore() / 1000f);
+                    int range = Mathf.CeilToInt(scoreInThousands) * 2;
                     int randomIndex2 = UnityEngine.Random.Range(0, range);
                     if (randomIndex2 == 0)
                     {

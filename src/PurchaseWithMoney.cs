@@ -46,9 +46,9 @@ public class PurchaseWithMoney : MonoBehaviour {
         {
             // Any other product is read as a gem count, and a non-numeric id counts as 0. The
             // chest still opens, but no save is made here.
-            int temp = 0;
-            int.TryParse(product, out temp);
-            Manager.instance.addPurchaseHistoryGems(temp);
+            int gemAmount = 0;
+            int.TryParse(product, out gemAmount);
+            Manager.instance.addPurchaseHistoryGems(gemAmount);
         }
         GetComponent<ChestDisplayController>().OpenChest();
     }

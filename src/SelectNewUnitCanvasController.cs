@@ -39,10 +39,10 @@ public class SelectNewUnitCanvasController : MonoBehaviour
             //get a random name
             recruits[x].name = Manager.instance.getRandomName();
             //get a random type
-            int rand2 = UnityEngine.Random.Range(0, Manager.instance.getTypesUnlocked().Length);
-            // The index rand2 picks both the type and the model child, so the unlocked list order
+            int typeIndex = UnityEngine.Random.Range(0, Manager.instance.getTypesUnlocked().Length);
+            // The index typeIndex picks both the type and the model child, so the unlocked list order
             // must match the child order.
-            recruits[x].type = Manager.instance.getTypesUnlocked()[rand2];
+            recruits[x].type = Manager.instance.getTypesUnlocked()[typeIndex];
 
             //ensure the names and unit types are different
             if (x > 0)
@@ -57,13 +57,13 @@ public class SelectNewUnitCanvasController : MonoBehaviour
                 // only one type is unlocked.
                 while(recruits[x].type == recruits[x-1].type)
                 {
-                    rand2 = UnityEngine.Random.Range(0, Manager.instance.getTypesUnlocked().Length);
-                    recruits[x].type = Manager.instance.getTypesUnlocked()[rand2];
+                    typeIndex = UnityEngine.Random.Range(0, Manager.instance.getTypesUnlocked().Length);
+                    recruits[x].type = Manager.instance.getTypesUnlocked()[typeIndex];
                 }
             }
 
             //enable the character
-            transform.GetChild(x).GetChild(rand2).gameObject.SetActive(true);
+            transform.GetChild(x).GetChild(typeIndex).gameObject.SetActive(true);
             // The slot needs a child called Name whose first child holds the translated type
             // label.
             Text text = transform.GetChild(x).Find("Name").GetComponent<Text>();

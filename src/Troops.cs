@@ -31,8 +31,7 @@ public class Troops : NetworkBehaviour {
 	//Maximum troops
 	private int maxTroops = 5;
 	/// <summary>
-	/// Sized to match maxTroops; changing one means changing the other and the hard-coded 5 in the
-	/// slot loops.
+	/// Sized to match maxTroops; changing one means changing the other.
 	/// </summary>
 	private int[] troopTypeArray = new int[5];
 	private int[] troopLevelArray = new int[5];
@@ -96,7 +95,7 @@ public class Troops : NetworkBehaviour {
 		);
 		// An empty slot is marked by showing just its 1-based number; addTroop and removeTroop
 		// both rely on this exact text.
-		for (int b = 0; b < 5; b++) {
+		for (int b = 0; b < maxTroops; b++) {
 			armyText [b].text = (b + 1).ToString ();
 		}
 		swordsmanButton = swordsmanButton.GetComponent<Button>();
@@ -185,9 +184,9 @@ public class Troops : NetworkBehaviour {
 			army[troopSelected,level]+=1;
 			numTroops+=1;
 			//set troopType and Level
-			for (int b = 0; b < 5; b++) {
-				string stringB = (b+1).ToString ();
-				if (armyText [b].text == stringB) {
+			for (int b = 0; b < maxTroops; b++) {
+				string emptySlotLabel = (b+1).ToString ();
+				if (armyText [b].text == emptySlotLabel) {
 					if (troopSelected == 0) {
 						// The label is "Name\nLevel N"; removeTroop splits on whitespace and
 						// expects the name at [0] and N at [2], so the wording must keep exactly

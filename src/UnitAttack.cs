@@ -17,7 +17,7 @@ public class UnitAttack: NetworkBehaviour
     [SyncVar]public float attackRadius;              // Attack radius
     [SyncVar]public float attackDamage;              // Attack damage
 
-    float timeSinceAttack;          // Time since last attack
+    float nextAttackTime;           // Earliest time of the next attack
     public float attackRotationThreshold;
     public float damageWaitTime;
     public int DelayTurningIntoAttackTurn;
@@ -132,7 +132,7 @@ public class UnitAttack: NetworkBehaviour
 
         // Time.time here means the first attack can fire on the first in-range check after spawn;
         // afterwards this holds the earliest time of the next attack.
-        timeSinceAttack = Time.time;
+        nextAttackTime = Time.time;
     }
 
     public void checkEnemyWithinRange()
@@ -238,13 +238,13 @@ public class UnitAttack: NetworkBehaviour
         if (Mathf.Abs(Mathf.DeltaAngle(tempRotation.eulerAngles.y, unitController.spineRotationPrev.eulerAngles.y)) < attackRotationThreshold)
         {
             unitController.attacking = true;
-            if (Time.time > timeSinceAttack)
+            if (Time.time > nextAttackTime)
             {
                 attackAudioSource.PlayDelayed(attackAudioWaitTime);
                 attackAnimation();
                 // attackWait is a cooldown; e.g. with attackWait 3 at time 10 the next attack may
                 // begin after time 13.
-                timeSinceAttack = Time.time + attackWait;
+                nextAttackTime = Time.time + attackWait;
                 // Only offline or on the server is damage scheduled, so each hit is applied once;
                 // damageWaitTime lines the hit up with the animation.
                 if(!unitController.isOnlineMatch || isServer)

@@ -29,28 +29,24 @@ public class UnitAttributesController : MonoBehaviour
     public Text splashRadiusText;
 
     float maxHealthMultiplier;
-    int adjustedHealthMult;
     RectTransform maxHealthBar;
     RectTransform currentHealthBar;
     Text currentHealthText;
     Text healthCostText;
 
     float maxSpeedMultiplier;
-    int adjustedSpeedMult;
     RectTransform maxSpeedBar;
     RectTransform currentSpeedBar;
     Text currentSpeedText;
     Text speedCostText;
 
     float maxDamageMultiplier;
-    int adjustedDamageMult;
     RectTransform maxDamageBar;
     RectTransform currentDamageBar;
     Text currentDamageText;
     Text damageCostText;
 
     float maxRangeMultiplier;
-    int adjustedRangeMult;
     RectTransform maxRangeBar;
     RectTransform currentRangeBar;
     Text currentRangeText;
@@ -66,7 +62,7 @@ public class UnitAttributesController : MonoBehaviour
     void Start()
     {
         // Start sets the -1 "nothing selected" marker. That means setUnitPosition must not run
-        // before Start, or the marker would be overwritten by a real index.
+        // before Start, or Start would overwrite the real index with the marker.
         unitPosition = -1;
 
         isAwake = true;
@@ -307,8 +303,8 @@ public class UnitAttributesController : MonoBehaviour
         else if (attributeType == "speed")
         {
             var otherValue = thisUnit.speed;
-            // Same formula as health, but rounded up to a multiple of 5, so speed steps are
-            // cheaper than the others.
+            // Same formula as health, but 5 times the rounded-up tenth instead of 10 times,
+            // so speed steps cost half as much as the others.
             changeInUnitExpUsed = 5 * Mathf.CeilToInt(Mathf.Abs((Mathf.Pow(maxSpeedMultiplier * 7.905694f * Mathf.Pow(otherValue, 0.5f), 2) + 2 * changeInAtt * maxSpeedMultiplier * 7.905694f * Mathf.Pow(otherValue, 0.5f) + Mathf.Pow(changeInAtt, 2) - 62.5f * Mathf.Pow(maxSpeedMultiplier, 2) * otherValue) / (62.5f * Mathf.Pow(maxSpeedMultiplier, 2))) / 10);
             if (maxSpeedMultiplier * 7.905694f * Mathf.Pow(otherValue, 0.5f) + changeInAtt < 0)
             {
@@ -441,10 +437,10 @@ public class UnitAttributesController : MonoBehaviour
         currentHealthText.text = value.ToString("F0");
 
         // The cost shown is the price of one +15 step. It is the same formula as in onChangeValue
-        // with changeInAtt = 15: the 30 is 2*15 and the 225 is 15^2. It is shown with a leading
-        // "-".
+        // with changeInAtt = 15: the 30 is 2*15 and Mathf.Pow(15, 2) is 15^2. It is shown with a
+        // leading "-".
         var cost = 10 * Mathf.CeilToInt(Mathf.Abs((Mathf.Pow(maxHealthMultiplier * 7.905694f * Mathf.Pow(thisUnit.health, 0.5f), 2) + 30 * maxHealthMultiplier * 7.905694f * Mathf.Pow(thisUnit.health, 0.5f) + Mathf.Pow(15, 2) - 62.5f * Mathf.Pow(maxHealthMultiplier, 2) * thisUnit.health) / (62.5f * Mathf.Pow(maxHealthMultiplier, 2))) / 10);
-        var intCost = (int)Mathf.Round((float)cost);
+        var intCost = (int)Mathf.Round(cost);
         healthCostText.text = "-" + intCost.ToString();
 
         // Bar width grows with (m*stored)^0.4. This uses the same scale as the max bar in
@@ -461,7 +457,7 @@ public class UnitAttributesController : MonoBehaviour
         currentSpeedText.text = value.ToString("F1");
 
         var cost = 5 * Mathf.CeilToInt(Mathf.Abs((Mathf.Pow(maxSpeedMultiplier * 7.905694f * Mathf.Pow(thisUnit.speed, 0.5f), 2) + 30 * maxSpeedMultiplier * 7.905694f * Mathf.Pow(thisUnit.speed, 0.5f) + Mathf.Pow(15, 2) - 62.5f * Mathf.Pow(maxSpeedMultiplier, 2) * thisUnit.speed) / (62.5f * Mathf.Pow(maxSpeedMultiplier, 2))) / 10);
-        var intCost = (int)Mathf.Round((float)cost);
+        var intCost = (int)Mathf.Round(cost);
         speedCostText.text = "-" + intCost.ToString();
 
         currentSpeedBar.sizeDelta = new Vector2(6.452287f * Mathf.Pow(maxSpeedMultiplier * thisUnit.speed, 0.4f), currentSpeedBar.sizeDelta.y);
@@ -475,7 +471,7 @@ public class UnitAttributesController : MonoBehaviour
         currentDamageText.text = value.ToString("F1");
 
         var cost = 10 * Mathf.CeilToInt(Mathf.Abs((Mathf.Pow(maxDamageMultiplier * 7.905694f * Mathf.Pow(thisUnit.damage, 0.5f), 2) + 30 * maxDamageMultiplier * 7.905694f * Mathf.Pow(thisUnit.damage, 0.5f) + Mathf.Pow(15, 2) - 62.5f * Mathf.Pow(maxDamageMultiplier, 2) * thisUnit.damage) / (62.5f * Mathf.Pow(maxDamageMultiplier, 2))) / 10);
-        var intCost = (int)Mathf.Round((float)cost);
+        var intCost = (int)Mathf.Round(cost);
         damageCostText.text = "-" + intCost.ToString();
 
         currentDamageBar.sizeDelta = new Vector2(6.452287f * Mathf.Pow(maxDamageMultiplier * thisUnit.damage, 0.4f), currentDamageBar.sizeDelta.y);
@@ -498,7 +494,7 @@ public class UnitAttributesController : MonoBehaviour
             currentRangeText.text = value.ToString("F1");
 
             var cost = 10 * Mathf.CeilToInt(Mathf.Abs((Mathf.Pow(maxRangeMultiplier * 7.905694f * Mathf.Pow(thisUnit.range, 0.5f), 2) + 30 * maxRangeMultiplier * 7.905694f * Mathf.Pow(thisUnit.range, 0.5f) + Mathf.Pow(15, 2) - 62.5f * Mathf.Pow(maxRangeMultiplier, 2) * thisUnit.range) / (62.5f * Mathf.Pow(maxRangeMultiplier, 2))) / 10);
-            var intCost = (int)Mathf.Round((float)cost);
+            var intCost = (int)Mathf.Round(cost);
             rangeCostText.text = "-" + intCost.ToString();
 
             currentRangeBar.sizeDelta = new Vector2(6.452287f * Mathf.Pow(maxRangeMultiplier * thisUnit.range, 0.4f), currentRangeBar.sizeDelta.y);

@@ -562,32 +562,32 @@ public class UnitMoving : NetworkBehaviour
         // to control the unit by dragging with the mouse or touching the phone screen to drag with your finger to move around on the screen
         if (Input.touchCount > 0)
         {
-            int touchCount;
-            for (touchCount = 0; touchCount < Input.touchCount; touchCount++)
+            int touchIndex;
+            for (touchIndex = 0; touchIndex < Input.touchCount; touchIndex++)
             {
-                touchPos = Input.GetTouch(touchCount).position; // works
+                touchPos = Input.GetTouch(touchIndex).position; // works
                 touchPointOrig = unitController.cam.ScreenToWorldPoint(touchPos); // works
                 touchPoint = new Vector3(touchPointOrig.x, 0f, touchPointOrig.z);
 
-                if (Input.GetTouch(touchCount).phase == TouchPhase.Began)
+                if (Input.GetTouch(touchIndex).phase == TouchPhase.Began)
                 {
 					bool isSameX = (((touchPoint.x < (transform.position.x + touchRadius)) && (touchPoint.x > (transform.position.x - touchRadius))) );
 					bool isSameZ = (((touchPoint.z < (transform.position.z + touchRadius)) && (touchPoint.z > (transform.position.z - touchRadius))) );
                     if (isSameX && isSameZ)
                     {
                         unitTouchList.Clear();
-                        unitTouchList.Add(touchCount);
+                        unitTouchList.Add(touchIndex);
                         OnTouchBegin(touchPoint);
                     }
                 }
-                else if (Input.GetTouch(touchCount).phase == TouchPhase.Moved && unitTouchList.Contains(touchCount))
+                else if (Input.GetTouch(touchIndex).phase == TouchPhase.Moved && unitTouchList.Contains(touchIndex))
                 {
                     OnTouchMove(touchPoint);
                 }
-                else if (Input.GetTouch(touchCount).phase == TouchPhase.Ended && unitTouchList.Contains(touchCount))
+                else if (Input.GetTouch(touchIndex).phase == TouchPhase.Ended && unitTouchList.Contains(touchIndex))
                 {
                     OnTouchEnd(touchPoint);
-                    unitTouchList.Remove(touchCount);
+                    unitTouchList.Remove(touchIndex);
                 }
             }
         }

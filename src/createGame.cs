@@ -22,7 +22,7 @@ public partial class createGame : NetworkLobbyManager
 
     [SerializeField] Manager gameManager;
     [SerializeField] Camera menuCam;
-    float h;
+    float cameraMoveProgress;
     float startingMenuOthoSize;
     GameObject gate;
 
@@ -177,17 +177,17 @@ public partial class createGame : NetworkLobbyManager
             ourEloScore -= 100;
         }
 
-        bool ourChestNever = true;
+        bool ourChestsFull = true;
         for (int i = 0; i < Manager.instance.getGameChests().Length; i++)
         {
             if (Manager.instance.getGameChests()[i].chestType == string.Empty || Manager.instance.getGameChests()[i].chestType == "0")
             {
-                ourChestNever = false;
+                ourChestsFull = false;
                 break;
             }
         }
 
-        if (ourChestNever)
+        if (ourChestsFull)
         {
             ourEloScore += 75;
         }
@@ -212,7 +212,7 @@ public partial class createGame : NetworkLobbyManager
         loadingScreenController.gameObject.SetActive(true);
         Manager.instance.testInternetConnected(true);
         menuCam = Camera.main;
-        h = 0;
+        cameraMoveProgress = 0;
         offlineGameController = GameObject.FindGameObjectWithTag("GameController").GetComponent<OfflineGameController>();
         // Cached here for RaiseGate and DestroyGate.
         gate = GameObject.FindGameObjectWithTag("gate");
@@ -250,11 +250,11 @@ public partial class createGame : NetworkLobbyManager
 
         Debug.Log("@ MMStart");
         StartMatchMaker();
-        // Seeded from the current millisecond, so the roll is 0 to 999 and differs between calls.
-        UnityEngine.Random.InitState((int)System.DateTime.UtcNow.Millisecond);
+        // Seeded from the current millisecond, so the seed is 0 to 999 and differs between calls.
+        UnityEngine.Random.InitState(System.DateTime.UtcNow.Millisecond);
         // With integer arguments Range excludes the maximum and returns 0 to 19. Below 10 the
         // player hosts, 10 to 19 they join, and 20 gives a bot match.
-        float unfinishedRand = UnityEngine.Random.Range(0, 20);
+        float matchTypeRoll = UnityEngine.Random.Range(0, 20);
 
         
 
@@ -262,17 +262,17 @@ public partial class createGame : NetworkLobbyManager
         // forces a bot match. Count > 2 guards GetRange(0,3).
         if (Manager.instance.getScore() <= 50 || (Manager.instance.getRecentMatchHistory().Count > 2 && Manager.instance.getRecentMatchHistory().GetRange(0,3).Sum() <= -3))
         {
-            unfinishedRand = 20;
+            matchTypeRoll = 20;
         }
 
-        Debug.Log(unfinishedRand);
-        if (unfinishedRand < 10)
+        Debug.Log(matchTypeRoll);
+        if (matchTypeRoll < 10)
         {
             isHost = true;
 
             MMCreateMatch();
         }
-        else if (unfinishedRand < 20)
+        else if (matchTypeRoll < 20)
         {
             isHost = false;
 
@@ -335,8 +335,8 @@ public partial class createGame : NetworkLobbyManager
 
     /// <summary>
     /// This loop reschedules itself each frame through Invoke and stops only when the scene changes
-    /// or menuCam is lost. h rises by 0.1 per second, so the position lerp finishes after about 10
-    /// seconds and the pitch lerp after about 8.3.
+    /// or menuCam is lost. cameraMoveProgress rises by 0.1 per second, so the position lerp finishes
+    /// after about 10 seconds and the pitch lerp after about 8.3.
     /// </summary>
     void CameraTransitionToGame()
     {
@@ -345,15 +345,15 @@ public partial class createGame : NetworkLobbyManager
 
             if (menuCam != null)
             {
-                menuCam.transform.rotation = Quaternion.Euler(Mathf.Lerp(30, 75, h * 1.2f), menuCam.transform.eulerAngles.y, menuCam.transform.eulerAngles.z);
-                menuCam.transform.position = new Vector3(menuCam.transform.position.x, menuCam.transform.position.y, Mathf.Lerp(-11.86f, 3, h));
+                menuCam.transform.rotation = Quaternion.Euler(Mathf.Lerp(30, 75, cameraMoveProgress * 1.2f), menuCam.transform.eulerAngles.y, menuCam.transform.eulerAngles.z);
+                menuCam.transform.position = new Vector3(menuCam.transform.position.x, menuCam.transform.position.y, Mathf.Lerp(-11.86f, 3, cameraMoveProgress));
                 // Zooms only ever move toward 4.55. A larger starting size is left alone.
                 if (startingMenuOthoSize < 4.55f)
                 {
-                    menuCam.orthographicSize = Mathf.Lerp(startingMenuOthoSize, 4.55f, h);
+                    menuCam.orthographicSize = Mathf.Lerp(startingMenuOthoSize, 4.55f, cameraMoveProgress);
                 }
 
-                h += .1f * Time.deltaTime;
+                cameraMoveProgress += .1f * Time.deltaTime;
                 Invoke("CameraTransitionToGame", Time.deltaTime);
             }
         }

@@ -199,7 +199,7 @@ public class unitClass
                 attackDamage = 7;
                 maxHealth = 200;
                 sightDistance = 3;
-                // Shakespeare turn fastest of the melee types, rising from 0.6 to 1 per level.
+                // Shakespeare turn speed rises from 0.6 to 1 per level.
                 rotSpeed = 0.6f;
             }
             else if (levelIndex == 1)
