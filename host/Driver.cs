@@ -248,7 +248,7 @@ namespace Host
             }
             try
             {
-                float a, b, seconds;
+                float x, y, seconds;
                 switch (words[0])
                 {
                     case "tap":
@@ -264,11 +264,11 @@ namespace Host
                         }
                         return Wait(seconds);
                     case "touch":
-                        if (words.Length != 4 || !float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out a) || !float.TryParse(words[3], NumberStyles.Float, CultureInfo.InvariantCulture, out b))
+                        if (words.Length != 4 || !float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out x) || !float.TryParse(words[3], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
                         {
                             return "touch begin|move|end <x> <y>";
                         }
-                        return Touch(words[1], a, b);
+                        return Touch(words[1], x, y);
                     case "show":
                         return Show();
                     case "quit":

@@ -28,7 +28,7 @@ namespace Host
             Text confirmUpgradeText = BuildAttributes(attributes.transform, attributesController);
 
             Transform army = SceneKit.Obj("ArmyCanvas", root.transform).transform;
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < ScoreNeededToUnlock.Length; i++)
             {
                 Button slot = SceneKit.Button("Slot" + i, army);
                 Models("MenuUnit", slot.transform);

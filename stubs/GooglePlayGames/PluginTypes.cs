@@ -1,5 +1,5 @@
 // Stand-in for the Google Play Games plugin's types (GooglePlayGames, GooglePlayGames.BasicApi.*, GooglePlayGames.Native.PInvoke), written for this project's scripts; not the plugin's code.
-// The plugin files of the first commit (src/GooglePlayGames) only name these types; nothing calls them, so they carry no members.
+// The plugin files in src/GooglePlayGames only name these types, so they carry no members; ResponseStatus alone has the values that CommonTypesUtil reads.
 namespace GooglePlayGames
 {
     public interface TokenClient

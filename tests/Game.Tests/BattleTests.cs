@@ -9,7 +9,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// A battle against the bot (issue 8): from the menu's battle button to MainGame, the fight, the
+/// A battle against the bot: from the menu's battle button to MainGame, the fight, the
 /// three ways a match ends, the end screen and back to the menu.
 /// </summary>
 public class BattleTests

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Manager: the player's state, its save file and the rules on it (issue 3). Each test starts the
+/// Manager: the player's state, its save file and the rules on it. Each test starts the
 /// menu with the host's builder on a fresh engine and its own save folder.
 /// </summary>
 public class ManagerTests

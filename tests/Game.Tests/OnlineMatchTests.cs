@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Online match paths (issue 9): the match maker as createGame calls it, the stand-in service that
+/// Online match paths: the match maker as createGame calls it, the stand-in service that
 /// never has an opponent, and each fallback to the bot match; the lobby player; disconnects.
 /// </summary>
 public class OnlineMatchTests

@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Play Games (issue 7): what the menu reports at its start and what its achievements and
+/// Play Games: what the menu reports at its start and what its achievements and
 /// leaderboard buttons show, on the host's HunterMenu2.
 /// </summary>
 public class PlayGamesTests

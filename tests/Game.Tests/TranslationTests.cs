@@ -5,7 +5,7 @@ using Host;
 using Xunit;
 
 /// <summary>
-/// The text tables (issue 6): every text TranslationText hands out, in each of the 26 languages.
+/// The text tables: every text TranslationText hands out, in each of the 26 languages.
 /// </summary>
 public class TranslationTests
 {
