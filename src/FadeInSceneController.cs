@@ -7,8 +7,8 @@ public class FadeInSceneController : MonoBehaviour {
     /// everything out afterwards.
     /// </summary>
     void Awake () {
-        t = 0.0f;
-        m = 0.0f;
+        backgroundFadeProgress = 0.0f;
+        textFadeProgress = 0.0f;
         loadingText.text = TranslationText.Loading ();
         loadingText.color = new Color (1.0f, 1.0f, 1.0f, 0.0f);
         messageText.text = SelectRandomMessage ();
@@ -18,23 +18,23 @@ public class FadeInSceneController : MonoBehaviour {
     }
 
     void OnSaveLoaded () {
-        // m grows by half a unit per second, so the text reaches its 0.7 alpha cap after about two
-        // seconds.
-        m += 0.5f * Time.deltaTime;
+        // textFadeProgress grows by half a unit per second, so the text reaches its 0.7 alpha cap
+        // after about two seconds.
+        textFadeProgress += 0.5f * Time.deltaTime;
         // Also guards against Manager.instance not existing yet when this Awake runs first.
         if (Manager.instance == null || Manager.instance.isInitialisation) {
             loadingText.text = TranslationText.Loading ();
-            loadingText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (0.0f, 0.7f, m));
-            messageText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (0.0f, 0.7f, m));
+            loadingText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (0.0f, 0.7f, textFadeProgress));
+            messageText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (0.0f, 0.7f, textFadeProgress));
             // Rescheduling by the last frame time makes this run roughly once per frame.
             Invoke ("OnSaveLoaded", Time.deltaTime);
         } else if (GetComponent<Image> ().color.a > 0.0f) {
-            GetComponent<Image> ().color = new Color (0.0f, 0.0f, 0.0f, Mathf.Lerp (1.0f, 0.0f, t));
+            GetComponent<Image> ().color = new Color (0.0f, 0.0f, 0.0f, Mathf.Lerp (1.0f, 0.0f, backgroundFadeProgress));
             loadingText.color = new Color (1.0f, 1.0f, 1.0f,
-                Mathf.Lerp (GetComponentInChildren<Text> ().color.a, 0.0f, t * 3.0f));
+                Mathf.Lerp (GetComponentInChildren<Text> ().color.a, 0.0f, backgroundFadeProgress * 3.0f));
             messageText.color = new Color (1.0f, 1.0f, 1.0f,
-                Mathf.Lerp (GetComponentInChildren<Text> ().color.a, 0.0f, t * 3.0f));
-            t += 0.9f * Time.deltaTime;
+                Mathf.Lerp (GetComponentInChildren<Text> ().color.a, 0.0f, backgroundFadeProgress * 3.0f));
+            backgroundFadeProgress += 0.9f * Time.deltaTime;
             Invoke ("OnSaveLoaded", Time.deltaTime);
         } else {
             // Stops the loop once the background alpha reaches zero.
@@ -48,8 +48,8 @@ public class FadeInSceneController : MonoBehaviour {
     public void StartingLoad () {
         print ("StartingLoad called");
         gameObject.SetActive (true);
-        t = 0.0f;
-        m = 0.0f;
+        backgroundFadeProgress = 0.0f;
+        textFadeProgress = 0.0f;
         transform.localScale = new Vector3 (0.3f, 0.3f, 0.3f);
         loadingText.text = TranslationText.Loading ();
         loadingText.color = new Color (1.0f, 1.0f, 1.0f, 0.0f);
@@ -63,11 +63,11 @@ public class FadeInSceneController : MonoBehaviour {
         // Ends when the loading text is fully opaque; at 0.4 per second that takes about 2.5
         // seconds, while the background reaches full opacity after about 1.1 seconds.
         if (loadingText.color.a < 1.0f) {
-            GetComponent<Image> ().color = new Color (0.0f, 0.0f, 0.0f, Mathf.Lerp (0.0f, 1.0f, t));
-            loadingText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (0.0f, 1.0f, m));
-            messageText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (0.0f, 1.0f, m));
-            t += 0.9f * Time.deltaTime;
-            m += 0.4f * Time.deltaTime;
+            GetComponent<Image> ().color = new Color (0.0f, 0.0f, 0.0f, Mathf.Lerp (0.0f, 1.0f, backgroundFadeProgress));
+            loadingText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (0.0f, 1.0f, textFadeProgress));
+            messageText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (0.0f, 1.0f, textFadeProgress));
+            backgroundFadeProgress += 0.9f * Time.deltaTime;
+            textFadeProgress += 0.4f * Time.deltaTime;
             Invoke ("StartingLoadRecursive", Time.deltaTime);
         }
     }
@@ -80,8 +80,8 @@ public class FadeInSceneController : MonoBehaviour {
             // Cancels any pending fade-in so it cannot fight the fade-out.
             CancelInvoke ();
             gameObject.SetActive (true);
-            t = 0.0f;
-            m = 0.0f;
+            backgroundFadeProgress = 0.0f;
+            textFadeProgress = 0.0f;
             transform.localScale = new Vector3 (0.3f, 0.3f, 0.3f);
             loadingText.text = TranslationText.Loading ();
             // Keeps both texts at the current alpha of the first child Text so the fade-out starts
@@ -95,13 +95,13 @@ public class FadeInSceneController : MonoBehaviour {
 
     void FinishingLoadRecursive () {
         if (GetComponent<Image> ().color.a > 0.0f) {
-            GetComponent<Image> ().color = new Color (0.0f, 0.0f, 0.0f, Mathf.Lerp (1.0f, 0.0f, t));
+            GetComponent<Image> ().color = new Color (0.0f, 0.0f, 0.0f, Mathf.Lerp (1.0f, 0.0f, backgroundFadeProgress));
             // Lerping from the current alpha compounds each frame, so the text fades faster than
             // linear.
-            loadingText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (loadingText.color.a, 0.0f, m));
-            messageText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (messageText.color.a, 0.0f, m));
-            t += 0.9f * Time.deltaTime;
-            m += 0.95f * Time.deltaTime;
+            loadingText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (loadingText.color.a, 0.0f, textFadeProgress));
+            messageText.color = new Color (1.0f, 1.0f, 1.0f, Mathf.Lerp (messageText.color.a, 0.0f, textFadeProgress));
+            backgroundFadeProgress += 0.9f * Time.deltaTime;
+            textFadeProgress += 0.95f * Time.deltaTime;
             Invoke ("FinishingLoadRecursive", Time.deltaTime);
         } else {
             gameObject.SetActive (false);
@@ -116,8 +116,8 @@ public class FadeInSceneController : MonoBehaviour {
         return TranslationText.LoadingMessage () [index];
     }
 
-    private float t;
-    private float m;
+    private float backgroundFadeProgress;
+    private float textFadeProgress;
     public Text loadingText;
     public Text messageText;
 }
